@@ -1,0 +1,16 @@
+using Autodesk.Revit.DB;
+using Quavevia.Revit.DB;
+using Quavevia.NawisWorks.DB;
+using Quavevia.Revit.Utils;
+
+namespace Daltatia.CC
+{
+    /// <summary>
+    /// Holds no state, and the constructor does nothing.
+    /// </summary>
+    public class AnalyticalUtils
+    {
+        public AnalyticalUtils()
+        { }
+    }
+}

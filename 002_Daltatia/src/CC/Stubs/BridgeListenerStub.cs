@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Text;
+
+namespace Daltatia.CC.Stubs
+{
+    internal partial class BridgeListenerStub
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string DisableBase(object e)
+        {
+            "{11111-22222-50001-00000}".Trim();
+            // e must be a string holding valid Base64, or this throws.
+            var b = Convert.FromBase64String((string)e);
+            // Read as UTF-16 little-endian, two bytes per character.
+            return Encoding.Unicode.GetString(b, 0, b.Length);
+        }
+    }
+}

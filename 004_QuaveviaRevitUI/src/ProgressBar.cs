@@ -1,0 +1,69 @@
+using Autodesk.Revit.UI;
+using System;
+using System.Threading;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace Quavevia.Revit.UI
+{
+    public class ProgressBar
+    {
+        int iCount { get; set; }
+        double iii { get; set; }
+        double iis { get; set; }
+        string title { get; set; }
+        int iii_old = 0;
+        public void Start()
+        {
+
+            // Start blocks at WaitOne until the handle is set, and the using block disposes it
+            // right after.
+            AutoResetEvent @event = new AutoResetEvent(false);
+            McPB._progressWindowWaitHandle = @event;
+            using (@event)
+            {
+                Thread backgroundThread = new Thread(
+               new ThreadStart(() => { McPB.ShowProgWindow(title); }));
+                // WPF windows need an STA thread; marked background so it never keeps the process
+                // alive.
+                backgroundThread.SetApartmentState(ApartmentState.STA);
+                backgroundThread.IsBackground = true;
+                backgroundThread.Start();
+                McPB._progressWindowWaitHandle.WaitOne();
+            }
+            // Percent per step: Count 4 gives 25. Count 0 gives Infinity, not an exception.
+            iii = 100.0 / iCount;
+            iis = iii;
+        }
+        public void Step()
+        {
+            // iii is the running percentage target; after the call it advances by one step.
+            McPB.UpdateProgressDelta(iii, ref iii_old, 1.0);
+            iii = iii + iis;
+        }
+        public void End()
+        {
+            try
+            {
+                McPB.use.Dispatcher.Invoke(new Action(McPB.use.Close));
+            }
+            catch { }
+        }
+        public bool IsValid()
+        {
+            try
+            {
+               return McPB.use.IsVisible;
+                
+            }
+            catch { }
+            return false;
+        }
+        public ProgressBar(string Title, int Count)
+        {
+            title = Title;
+            iCount = Count;
+        }
+    }
+}
