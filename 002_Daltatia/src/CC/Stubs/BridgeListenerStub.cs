@@ -6,6 +6,13 @@ namespace Daltatia.CC.Stubs
 {
     internal partial class BridgeListenerStub
     {
+        /// <summary>
+        /// Runs before every licence check of the part. It prepares nothing and hides nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PatchBase()
+        {
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string DisableBase(object e)
         {

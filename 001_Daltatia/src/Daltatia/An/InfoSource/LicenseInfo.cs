@@ -4,7 +4,6 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Line = Autodesk.Revit.DB.Line;
-using Daltatia.An.SourceModels;
 using System.ComponentModel;
 using Licensing2;
 #endregion

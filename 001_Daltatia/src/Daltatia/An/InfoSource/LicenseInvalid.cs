@@ -2,13 +2,9 @@
 using System.Windows;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Mechanical;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.DB.Plumbing;
-using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI.Selection;
 using Line = Autodesk.Revit.DB.Line;
-using Daltatia.An.SourceModels;
 
 using VerticalAlignment = System.Windows.VerticalAlignment;
 using Application = System.Windows.Application;

@@ -1,0 +1,17 @@
+// Stand-in for the maker's activation service (001's licence provider). It is not the real
+// service and it never grants a licence: no key, setting or file makes it pass.
+using System;
+using System.ComponentModel;
+
+namespace Licensing2
+{
+    public class ActivationLicenseProvider : LicenseProvider
+    {
+        public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
+        {
+            if (allowExceptions)
+                throw new LicenseException(type, instance, "No licence: the activation service refused " + type.FullName + ".");
+            return null;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the maker's activation service (002's licence provider). It is not the real
+// service and it never grants a licence: no key, setting or file makes it pass.
+using System;
+using System.ComponentModel;
+
+namespace Daltatia.CC.Stubs
+{
+    public class WorkerListenerStub : LicenseProvider
+    {
+        public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
+        {
+            if (allowExceptions)
+                throw new LicenseException(type, instance, "No licence: the activation service refused " + type.FullName + ".");
+            return null;
+        }
+    }
+}

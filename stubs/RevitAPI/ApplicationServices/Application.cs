@@ -1,0 +1,11 @@
+// Stand-in for the host's Application (RevitAPI): the running host, holding its open documents.
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.ApplicationServices
+{
+    public class Application
+    {
+        public List<Document> Documents { get; } = new List<Document>();
+    }
+}

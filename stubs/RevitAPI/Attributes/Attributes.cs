@@ -1,0 +1,23 @@
+// Stand-in for the host's Autodesk.Revit.Attributes (RevitAPI): the command attributes the add-ins carry.
+using System;
+
+namespace Autodesk.Revit.Attributes
+{
+    public enum TransactionMode { Manual, ReadOnly }
+
+    public enum RegenerationOption { Manual }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public class TransactionAttribute : Attribute
+    {
+        public TransactionAttribute(TransactionMode mode) { Mode = mode; }
+        public TransactionMode Mode { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public class RegenerationAttribute : Attribute
+    {
+        public RegenerationAttribute(RegenerationOption option) { Option = option; }
+        public RegenerationOption Option { get; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the host's Element and Category (RevitAPI).
+namespace Autodesk.Revit.DB
+{
+    public class Element
+    {
+    }
+
+    public class Category
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the host's UIApplication and UIDocument (RevitAPIUI): the running host and its active document.
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI
+{
+    public class UIApplication
+    {
+        public UIApplication(ApplicationServices.Application application) { Application = application; }
+        public ApplicationServices.Application Application { get; }
+        public UIDocument ActiveUIDocument { get; set; }
+    }
+
+    public class UIDocument
+    {
+        public UIDocument(Document document) { Document = document; }
+        public Document Document { get; }
+    }
+}
