@@ -1,7 +1,7 @@
 // Stand-in for the host's Element and Category (RevitAPI).
 namespace Autodesk.Revit.DB
 {
-    public class Element
+    public partial class Element
     {
     }
 
