@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using Quavevia.Revit;
 using Quavevia.Revit.DB;
 using Quavevia.Revit.UI;
@@ -263,7 +262,7 @@ namespace Quavevia.Proc
                     var func_list = Properties.RegexSubFunction(Properties.GetFunctionString(Properties.GetVariableString(content)))
                     .Split(':')
                     .Select(x => Properties.RegexSubReset(x)).ToList();
-                    var obj_list = new List<object>();
+                    var obj_list = new List<string>();
                     func_list = func_list.Select(x => ReplaceTokenSymbolToKey(x,TokenSymbol.dot2)).ToList();
                     if (func_list.Count > 0)
                     {

@@ -38,8 +38,8 @@ namespace Quavevia.Proc
         public bool IsStatic { get; }
 
         public XCombobox(string returntype, string name, List<XArgument> args, 
-            string val, string namespace0, string url, bool isStatic, 
-            bool isMethod, bool skip1, string summary, string sorter, bool isQuavevia)
+            string val, string namespace0, string url, bool isMethod, 
+            bool isParametr, bool isQuavevia, string summary = "", string sorter = "", bool isQuaveviaType = false)
         {
             // A null or empty summary is stored as "".
             if (summary == null)
@@ -64,14 +64,14 @@ namespace Quavevia.Proc
             Value = val;
             NameSpace = namespace0;
             URL = url;
-            IsStatic = isStatic;
-            // BackColorIndex: 0 PaleGreen for a property, 3 WhiteSmoke for a method. isQuavevia
+            IsStatic = isMethod;
+            // BackColorIndex: 0 PaleGreen for a property, 3 WhiteSmoke for a method. isQuaveviaType
             // switches both to Orange, with index 1 or 2.
-            if (isMethod)
+            if (isParametr)
             {
                 BackColorIndex = 3;
                 BackColor = System.Windows.Media.Brushes.WhiteSmoke;
-                if (isQuavevia)
+                if (isQuaveviaType)
                 {
                     BackColorIndex = 2;
                     BackColor = System.Windows.Media.Brushes.Orange;
@@ -81,13 +81,13 @@ namespace Quavevia.Proc
             {
                 BackColorIndex = 0;
                 BackColor = System.Windows.Media.Brushes.PaleGreen;
-                if (isQuavevia)
+                if (isQuaveviaType)
                 {
                     BackColorIndex = 1;
                     BackColor = System.Windows.Media.Brushes.Orange;
                 }
             }
-            IsNestedMethod = skip1;
+            IsNestedMethod = isQuavevia;
             GroupByValue = sorter;
         }
     }

@@ -60,7 +60,7 @@ namespace Quavevia.Proc
                 // returns no elements adds nothing.
                 foreach (SmartParameterFilter item in SmartParameterUtils.GetSmartParameterFilters(el.Document))
                 {
-                    IEnumerable<McElement> els = item.Filter.GetElements(null);
+                    IEnumerable<McElement> els = item.Filter.GetElements();
                     if (els.Count() > 0)
                     {
                         SmartParameter sp = SmartParameterUtils.Get(item.Parameter);

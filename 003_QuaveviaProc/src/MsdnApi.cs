@@ -4,7 +4,7 @@ using Ent = Autodesk.Revit.DB;
 using Quavevia.Revit.DB;
 using static Quavevia.Revit.DB.ReflectEnum;
 using System.Windows;
-using Res = Quavevia.Proc.Properties.Resources;
+using Res = Quavevia.Proc.Resources.UText;
 
 namespace Quavevia.Proc
 {

@@ -5,11 +5,10 @@ using Ent = Autodesk.Revit.DB;
 using Quavevia.Revit.DB;
 using static Quavevia.Revit.DB.ReflectEnum;
 using System.Windows;
-using Res = Quavevia.Proc.Properties.Resources;
-using Quavevia.Proc.Properties;
+using Res = Quavevia.Proc.Resources.UText;
+using static Quavevia.Proc.Properties;
 using System.Security.Cryptography;
 using Autodesk.Revit.DB;
-using Parameter = Quavevia.Proc.Properties.Parameter;
 
 namespace Quavevia.Proc
 {

@@ -1,25 +1,16 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Architecture;
-using Autodesk.Revit.DB.Electrical;
-using Autodesk.Revit.DB.Plumbing;
-using Autodesk.Revit.DB.Structure;
 using Quavevia.Revit.DB;
-using Quavevia.Proc.Tables;
-using Quavevia.Utility;
 using NLog;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using HorizontalAlignment = System.Windows.HorizontalAlignment;
-using QuaveviaDbApi.Proc;
 using System.Reflection;
 using System.Linq.Expressions;
 using static Quavevia.Proc.Properties;
 using System.Runtime;
 using Document = Autodesk.Revit.DB.Document;
 using MaterialDesignThemes.Wpf;
-using LanguageType = Quavevia.Proc.Tables.LanguageType;
-using Quavevia.Class.Proc.Tables;
 using System.Globalization;
 
 namespace Quavevia.Proc

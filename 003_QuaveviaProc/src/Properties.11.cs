@@ -282,6 +282,9 @@ namespace Quavevia.Proc
 
         private sealed partial class cz
         {
+            internal IEnumerable<McElement> els;
+            internal double offset;
+
             internal IEnumerable<string> GetIdsIntersectingOffsetCurves(McElement x)
             {
                 // The outline test runs first as a cheap filter, so GetSolid is called only for

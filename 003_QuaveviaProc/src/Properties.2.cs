@@ -12,7 +12,6 @@ using BuiltInParameter = Autodesk.Revit.DB.BuiltInParameter;
 using Line = Autodesk.Revit.DB.Line;
 using ListBox = System.Windows.Controls.ListBox;
 using View = Autodesk.Revit.DB.View;
-using Quavevia.Revit.UI.MccAddIn;
 using System.ComponentModel.Design.Serialization;
 namespace Quavevia.Proc
 {
@@ -112,7 +111,7 @@ namespace Quavevia.Proc
             XYZ xyz = pt;
             // Only Z is replaced by a bounding box height; X and Y of pt are kept. Other sft
             // values keep pt's own Z.
-            if (sft == BySft.Vertical)
+            if (sft == BySft.Side)
             {
                 xyz = McxTransform.TransformZ(pt, ZType.Absolute, McxBoundingBox.MidPoint(bbxyz).Z);
             }
@@ -232,10 +231,10 @@ namespace Quavevia.Proc
             }
             if (par != null)
             {
-                // In Write mode a string parameter comes back as stored, whatever markers were
+                // In Text mode a string parameter comes back as stored, whatever markers were
                 // given. Other storage types give the display string unless a marker asks for a
                 // raw value.
-                if (type == ValueType.Write)
+                if (type == ValueType.Text)
                 {
                     if (par.StorageType == StorageType.String)
                     {

@@ -4,13 +4,11 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Autodesk.Revit.DB;
-using Quavevia.Revit.Commands;
 using Quavevia.Revit.DB;
-using BaseUtils;
+using static Quavevia.Proc.BaseUtils;
 using System;
 using Quavevia.Revit.UI;
 using DB = Quavevia.Revit.DB;
-using App = SharedUtils;
 using Quavevia.Revit;
 
 namespace Quavevia.Proc
@@ -258,7 +256,7 @@ namespace Quavevia.Proc
                         
                         // Return_M and Return_C end the path, and any steps after them are
                         // ignored. Return_R runs and the loop carries on.
-                        if (Calculate.GetTokenEdit(prop_item).Key == TokenProcess.return_r)
+                        if (Calculate.GetTokenEdit(prop_item).Key == TokenProcess.breaker)
                         {
                             Return_R();
                         }

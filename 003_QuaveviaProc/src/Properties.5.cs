@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Quavevia.Revit.DB;
-using Quavevia.Revit.GUI;
 using Quavevia.Proc.Resources;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Security;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Architecture;
-using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using Quavevia.Revit;
 using Quavevia.Revit.DB;

@@ -4,23 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using Quavevia.Proc.Element;
 using Quavevia.Proc.Resources;
 using Quavevia.Revit.DB;
-using Quavevia.Revit.DB.ClassesY;
-using Quavevia.Revit.DB.ComboItems;
-using Quavevia.Revit.DB.Elements;
-using Quavevia.Revit.DB.ElementsCopy;
-using Quavevia.Revit.DB.ElementsParents;
-using Quavevia.Revit.DB.ElementsParents.Values;
-using Quavevia.Revit.DB.Global;
-using Quavevia.Revit.DB.Global.Modifiable;
-using Quavevia.Revit.DB.Props;
-using Quavevia.Revit.DB.Style;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Mechanical;
-using Autodesk.Revit.DB.Plumbing;
-using Autodesk.Revit.DB.Structure;
 
 namespace Quavevia.Proc
 {

@@ -131,7 +131,7 @@ namespace Quavevia.Proc
                     {
                         // A value starting with "[" is evaluated against el_this and may expand to
                         // several type names.
-                        lst_types.AddRange(Properties.ToListText(Properties.PostValue(el_this, ValueX, new List<string>{val }, ref lst_errors)).Distinct());
+                        lst_types.AddRange(Properties.ToListText(Properties.PostValue(el_this, ValueX, new List<string>{val }, ref lst_errors, new McFormulaSettings(false))).Distinct());
                     }
                     else
                     {
@@ -170,7 +170,7 @@ namespace Quavevia.Proc
             // only its first result is used, so ValueX must hold at least one item here.
             if(val.StartsWith("[{this}"))
             {
-                val = Properties.ToListText(Properties.PostValue(el_this, Properties.ToListText(ValueX).First(), new List<string> { val }, ref lst_errors)).First();
+                val = Properties.ToListText(Properties.PostValue(el_this, Properties.ToListText(ValueX).First(), new List<string> { val }, ref lst_errors, new McFormulaSettings(false))).First();
             }
             
             // The match is a case-sensitive substring test on the type name.

@@ -1,4 +1,4 @@
-using Quavevia.Proc.Properties;
+using static Quavevia.Proc.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Quavevia.Proc;
-using Quavevia.Proc.Properties;
+using static Quavevia.Proc.Properties;
 using Quavevia.Revit.DB;
 using Revit = Autodesk.Revit.DB;
 using System.Reflection;
@@ -65,9 +65,9 @@ namespace Quavevia.Proc.Forms
             
             // Elements get their category appended, so the label reads "Namespace.Type
             // (Category)".
-            if (obj is Revit.Element)
+            if (obj is Autodesk.Revit.DB.Element)
             {
-                cb_str = cb_str + " (" + ((Revit.Element)obj).BuiltCategory().ToString() + ")";
+                cb_str = cb_str + " (" + ((Autodesk.Revit.DB.Element)obj).BuiltCategory().ToString() + ")";
             }
             
             NLogU.Set("PS02");
@@ -78,7 +78,7 @@ namespace Quavevia.Proc.Forms
             // tests.
             if (typedia == TypeDialogItems.Parameter)
             {
-                lst_obj_all_formula1 = Properties.lst_obj_all_formula.Where(x => x is Revit.Element |
+                lst_obj_all_formula1 = Properties.lst_obj_all_formula.Where(x => x is Autodesk.Revit.DB.Element |
                                                                                     x is McElement).ToList();
             }
 
@@ -245,7 +245,7 @@ namespace Quavevia.Proc.Forms
         {
             if(_typedia == TypeDialogItems.Parameter)
             {
-                Utils._lst_XComboBox = Properties.GetXComboboxByParameter(((Revit.Element)(ComboBox_1.SelectedItem as XComboType).Obj).ToMc());
+                Utils._lst_XComboBox = Properties.GetXComboboxByParameter(((Autodesk.Revit.DB.Element)(ComboBox_1.SelectedItem as XComboType).Obj).ToMc());
                 this.DataContext = new EmployeeListViewModel();
                 return;
             }
@@ -389,20 +389,6 @@ namespace Quavevia.Proc.Forms
             lst = lst.GroupBy(x => x.ReturnType.Trim()+x.Value.Trim()).Select(x=>x.OrderByDescending(y=>y.Summary.Count()).FirstOrDefault()).OrderBy(x=>x.BackColorIndex.ToString()+x.Value).ToList();
             return lst;
         }
-
-    }
-
-    /// <summary>
-    /// Value is the text shown in TextBox_2 and copied to the clipboard.
-    /// </summary>
-    public class EmployeeViewModel
-    {
-        public string Name { get; set; }
-        public string Summary { get; set; }
-        public string ReturnType { get; set; }
-        public string Value { get; set; }
-        public int BackColorIndex { get; set; }
-        public System.Drawing.Color BackColor { get; set; }
 
     }
 

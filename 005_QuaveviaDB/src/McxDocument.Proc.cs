@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+
+namespace Quavevia.Revit.DB
+{
+    public static partial class McxDocument
+    {
+        public static List<GlobalParameter> GetGlobalParameterElements(this Document doc) =>
+            new FilteredElementCollector(doc).OfClass(typeof(GlobalParameter)).Cast<GlobalParameter>().ToList();
+
+        public static List<SharedParameterElement> GetParametersShared(this Document doc) =>
+            new FilteredElementCollector(doc).OfClass(typeof(SharedParameterElement)).Cast<SharedParameterElement>().ToList();
+
+        public static bool IsValid(this SharedParameterElement par) => par != null && par.IsValidObject;
+
+        // Global parameters hold no value in the host stand-in yet (issue 7).
+        public static string AsValueString(this GlobalParameter gp) => throw new NotImplementedException();
+    }
+}

@@ -1,0 +1,6 @@
+namespace Quavevia.Revit.DB
+{
+    public static class ReflectEnum
+    {
+    }
+}
