@@ -19,8 +19,12 @@ namespace RevitHost
                 Console.WriteLine("usage: RevitHost <manifest.addin> <command class or text> [model.json]");
                 return 2;
             }
-            var doc = new Document { Title = "Untitled" };
+            var doc = args.Length > 2 ? new Autodesk.Revit.ApplicationServices.Application().OpenDocumentFile(args[2]) : new Document { Title = "Untitled" };
             var result = Run(args[0], args[1], doc, Console.Out);
+            Console.WriteLine("Elements of " + doc.Title + ":");
+            foreach (var element in new FilteredElementCollector(doc))
+                Console.WriteLine("  " + element.Id + " " + element.GetType().Name + " " + element.Category?.Name + " " + element.Name
+                    + string.Concat(element.GetOrderedParameters().Select(p => " " + p.Definition.Name + "=" + p.AsValueString())));
             return result == Result.Succeeded ? 0 : 1;
         }
 
@@ -38,8 +42,9 @@ namespace RevitHost
                 output.WriteLine("No command " + command + " in " + manifest);
                 return Result.Failed;
             }
-            var app = new Autodesk.Revit.ApplicationServices.Application();
-            app.Documents.Add(doc);
+            var app = doc.Application ?? new Autodesk.Revit.ApplicationServices.Application();
+            if (doc.Application == null)
+                app.Documents.Add(doc);
             var uiApp = new UIApplication(app) { ActiveUIDocument = new UIDocument(doc) };
             output.WriteLine("Command: " + (string)addIn.Element("FullClassName"));
             try

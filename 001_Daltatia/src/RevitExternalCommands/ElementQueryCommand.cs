@@ -91,12 +91,13 @@ namespace RevitExternalCommands
                             .WhereElementIsNotElementType()
                             .ToList();
 
-                        // Host parts are deleted only inside this loop, so nothing is removed
-                        // unless at least one linked model has a coded part.
+                        // Host parts are deleted in the first pass of this loop only, so nothing is
+                        // removed unless at least one linked model has a coded part.
                         foreach (var hostEl in mDocEls)
                         {
                             mDoc.Delete(hostEl.Id);
                         }
+                        mDocEls.Clear();
 
                         elList.AddRange(linkDocEls);
                     }

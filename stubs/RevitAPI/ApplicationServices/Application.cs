@@ -7,5 +7,8 @@ namespace Autodesk.Revit.ApplicationServices
     public class Application
     {
         public List<Document> Documents { get; } = new List<Document>();
+
+        /// <summary>Opens a JSON model file and the models its links point at.</summary>
+        public Document OpenDocumentFile(string modelPathName) => Document.Open(this, modelPathName, false);
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for the host's BuiltInCategory (RevitAPI): the categories the code names.
+namespace Autodesk.Revit.DB
+{
+    public enum BuiltInCategory
+    {
+        OST_GenericModel,
+        OST_MechanicalEquipment,
+        OST_Casework,
+    }
+}
