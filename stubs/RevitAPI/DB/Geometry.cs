@@ -19,5 +19,15 @@ namespace Autodesk.Revit.DB
 
     public class Reference
     {
+        public Reference(Element element) { ElementId = element.Id; }
+        public ElementId ElementId { get; private set; }
+        public ElementId LinkedElementId { get; private set; } = ElementId.InvalidElementId;
+        public XYZ GlobalPoint { get; set; }
+
+        /// <summary>A reference to this element of a linked model, through the link instance that places it in the host.</summary>
+        public Reference CreateLinkReference(RevitLinkInstance linkInstance)
+        {
+            return new Reference(linkInstance) { LinkedElementId = ElementId, GlobalPoint = GlobalPoint };
+        }
     }
 }

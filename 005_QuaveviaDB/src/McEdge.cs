@@ -1,0 +1,17 @@
+using Autodesk.Revit.DB;
+
+namespace Quavevia.Revit.DB
+{
+    /// <summary>
+    /// An edge the user picked.
+    /// </summary>
+    public class McEdge
+    {
+        public McEdge(Reference reference)
+        {
+            Reference = reference;
+        }
+
+        public Reference Reference { get; }
+    }
+}
