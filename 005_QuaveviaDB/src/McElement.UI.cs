@@ -19,8 +19,6 @@ namespace Quavevia.Revit.DB
         /// </summary>
         public RevitLinkInstance LinkElement => Instance;
 
-        public ElementId Id => Element.Id;
-
         public BuiltInCategory BuiltInCategory => McxElement.BuiltCategory(Element);
     }
 }

@@ -14,7 +14,7 @@ namespace Quavevia.Revit.DB
         /// <summary>
         /// The built-in category of the element; INVALID for an element with no category.
         /// </summary>
-        public static BuiltInCategory BuiltCategory(Element el)
+        public static BuiltInCategory BuiltCategory(this Element el)
         {
             return el.Category == null ? BuiltInCategory.INVALID : (BuiltInCategory)el.Category.Id.IntegerValue;
         }

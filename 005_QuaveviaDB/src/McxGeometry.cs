@@ -22,7 +22,7 @@ namespace Quavevia.Revit.DB
         /// <summary>
         /// A slab of the given thickness on a planar face: the face and its copy moved along the normal.
         /// </summary>
-        public static Solid ToSolid(Face face, double thickness)
+        public static Solid ToSolid(this Face face, double thickness)
         {
             var planar = (PlanarFace)face;
             var n = planar.FaceNormal;

@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
         public static Solid CreateTransformed(Solid solid, Transform transform) => new Solid(solid.Faces.Select(f => f.Transformed(transform)));
     }
 
-    public class Transform
+    public partial class Transform
     {
         public Transform(XYZ origin, XYZ basisX, XYZ basisY, XYZ basisZ) { Origin = origin; BasisX = basisX; BasisY = basisY; BasisZ = basisZ; }
         public XYZ Origin { get; }

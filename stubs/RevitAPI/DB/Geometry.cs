@@ -1,15 +1,15 @@
 // Stand-in for the host's geometry kernel (RevitAPI): plain shapes computed from their input.
 namespace Autodesk.Revit.DB
 {
-    public abstract class Curve
+    public abstract partial class Curve
     {
     }
 
-    public class Line : Curve
+    public partial class Line : Curve
     {
     }
 
-    public class XYZ
+    public partial class XYZ
     {
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
         public double X { get; }

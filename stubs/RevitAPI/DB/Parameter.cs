@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
 {
     public partial class Parameter
     {
-        readonly string value;
+        string value;
 
         internal Parameter(Definition definition, StorageType storageType, string value)
         {
