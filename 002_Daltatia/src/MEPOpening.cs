@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Quavevia.Revit.DB;
-using Quavevia.NawisWorks.DB;
 using Quavevia.Revit.UI;
-using Quavevia.Revit.Utils;
 using Daltatia.Instances;
 
 public class MEPOpening

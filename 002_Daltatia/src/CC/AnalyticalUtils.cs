@@ -1,7 +1,5 @@
 using Autodesk.Revit.DB;
 using Quavevia.Revit.DB;
-using Quavevia.NawisWorks.DB;
-using Quavevia.Revit.Utils;
 
 namespace Daltatia.CC
 {

@@ -1,15 +1,7 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Daltatia.CC;
-using Daltatia.CC.Functions;
-using Daltatia.CC.Helpers;
-using Daltatia.CC.Importers;
-using Daltatia.CC.Models;
-using Daltatia.CC.Reportor;
 using Daltatia.CC.Schemes;
-using Daltatia.CC.Views;
-using RevitToolsServerDLL;
 namespace Daltatia.Instances
 {
 	/// <summary>

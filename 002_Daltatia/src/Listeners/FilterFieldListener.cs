@@ -1,10 +1,7 @@
 using Autodesk.Revit.DB;
-using Quavevia.NawisWorks.UI;
-using Quavevia.NawisWorks.Util;
 using Quavevia.Revit.DB;
 using System.Windows;
 using Quavevia.Revit.UI;
-using Quavevia.Revit.Utils;
 using Daltatia.Instances;
 
 namespace Daltatia.Listeners

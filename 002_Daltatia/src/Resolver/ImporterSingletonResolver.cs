@@ -1,8 +1,7 @@
 using Autodesk.Revit.DB;
-using Quavevia.Library;
-using Quavevia.Methods;
 using Quavevia.Revit.DB;
 using NLog;
+using Daltatia.CC.Wrappers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

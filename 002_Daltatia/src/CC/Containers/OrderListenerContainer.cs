@@ -1,6 +1,4 @@
 using Autodesk.Revit.DB;
-using Quavevia.NawisWorks.UI;
-using Quavevia.NawisWorks.Util;
 using Quavevia.Revit.DB;
 using System.Windows;
 

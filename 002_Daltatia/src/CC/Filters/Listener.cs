@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using Quavevia.NawisWorks.UI;
-using Quavevia.NawisWorks.Util;
 using Quavevia.Revit.DB;
 using System.Windows;
-using Quavevia.NawisWorks.DB;
 using Quavevia.Revit.UI;
-using Quavevia.Revit.Utils;
 using Daltatia.Resolver;
 
 namespace Daltatia.CC.Filters

@@ -13,6 +13,14 @@ namespace Daltatia.CC.Stubs
         internal static void PatchBase()
         {
         }
+        /// <summary>
+        /// Stands for a hidden name of the part; it decodes nothing and gives none.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string CompareBase(int e)
+        {
+            return null;
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string DisableBase(object e)
         {

@@ -1,6 +1,6 @@
 namespace Daltatia.CC.Wrappers
 {
-  internal class Database
+  internal partial class Database
   {
     internal static bool VerifyTag() => true;
 

@@ -1,0 +1,6 @@
+namespace Daltatia.CC
+{
+    internal enum ExcludeType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Daltatia.Producers
+{
+    internal class DicInvocation
+    {
+        internal class RulesInvocation
+        {
+        }
+    }
+}
