@@ -5,6 +5,8 @@ using System.ComponentModel;
 
 namespace Licensing2
 {
+    // 001's LicenseChecker validates this type itself, so it names itself as its provider and refuses.
+    [LicenseProvider(typeof(ActivationLicenseProvider))]
     public class ActivationLicenseProvider : LicenseProvider
     {
         public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
