@@ -3,6 +3,7 @@ namespace Autodesk.Revit.DB
 {
     public enum BuiltInCategory
     {
+        INVALID = -1,
         OST_GenericModel,
         OST_MechanicalEquipment,
         OST_Casework,

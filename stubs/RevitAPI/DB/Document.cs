@@ -50,6 +50,10 @@ namespace Autodesk.Revit.DB
                 var element = (Element)Activator.CreateInstance(typeof(Element).Assembly.GetType("Autodesk.Revit.DB." + ((string)json["Class"] ?? "Element"), true));
                 element.Id = new ElementId((int)json["Id"]);
                 element.Name = (string)json["Name"];
+                element.Document = doc;
+                element.LevelId = new ElementId((int?)json["Level"] ?? -1);
+                if (element is ParameterFilterElement filter)
+                    filter.Categories = json["Categories"].Select(c => new ElementId((int)Enum.Parse(typeof(BuiltInCategory), (string)c))).ToList();
                 if (json["Category"] != null)
                 {
                     var category = (BuiltInCategory)Enum.Parse(typeof(BuiltInCategory), (string)json["Category"]);

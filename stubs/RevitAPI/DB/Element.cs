@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
         public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
     }
 
-    public class Category
+    public partial class Category
     {
         public ElementId Id { get; set; }
         public string Name { get; set; }

@@ -1,6 +1,4 @@
 // Stand-in for the host's ribbon (RevitAPIUI): panels, push button data and the UI theme, keeping the state the add-ins set.
-using System.Windows.Media;
-
 namespace Autodesk.Revit.UI
 {
     public class RibbonPanel
@@ -20,8 +18,9 @@ namespace Autodesk.Revit.UI
         public string Text { get; set; }
         public string AssemblyName { get; set; }
         public string ClassName { get; set; }
-        public ImageSource LargeImage { get; set; }
-        public ImageSource Image { get; set; }
+        /// <summary>The host's images are WPF ImageSources; kept as objects so that Mono, which has no WPF, loads the class.</summary>
+        public object LargeImage { get; set; }
+        public object Image { get; set; }
         public string ToolTip { get; set; }
         public string AvailabilityClassName { get; set; }
     }
