@@ -85,14 +85,13 @@ namespace Quavevia.Proc
 
             if (methodname == MsdnMethodName.ElementAt)
             {
-                // The index must be a boxed int. A string or long argument fails the cast.
-                int i = (int)lst_other[0];
+                int i = int.Parse(lst_other[0].ToString());
                 return XElement.ToListObject(lst_this.ElementAt(i));
             }
 
             if (methodname == MsdnMethodName.ElementAtOrDefault)
             {
-                int i = (int)lst_other[0];
+                int i = int.Parse(lst_other[0].ToString());
                 var el = lst_this.ElementAtOrDefault(i);
                 // Out of range gives null, and the argument list itself is returned.
                 if (el == null)

@@ -96,7 +96,7 @@ namespace Quavevia.Proc
             }
             else
             {
-                int cnt = new Regex("Where").Matches(sign).Count;
+                int cnt = new Regex("Where\\(").Matches(sign).Count;
                 // Balancing groups: "(?<Level>\()" pushes on each '(' and "(?<-Level>\))" pops on
                 // each ')'. "(?(Level)(?!))" fails while any push is left, so each match runs from
                 // "Where(" to its own closing ')', nested calls included.
@@ -137,7 +137,7 @@ namespace Quavevia.Proc
             }
             else
             {
-                int cnt = new Regex("Select").Matches(sign).Count;
+                int cnt = new Regex("Select\\(").Matches(sign).Count;
                 string text = "Select\\(([^()]+|(?<Level>\\()|(?<-Level>\\)))+(?(Level)(?!))\\)";
                 try
                 {
@@ -168,7 +168,7 @@ namespace Quavevia.Proc
             }
             else
             {
-                int cnt = new Regex("If").Matches(sign).Count;
+                int cnt = new Regex("If\\(").Matches(sign).Count;
                 string text = "If\\(([^()]+|(?<Level>\\()|(?<-Level>\\)))+(?(Level)(?!))\\)";
                 try
                 {
