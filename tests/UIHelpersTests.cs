@@ -197,11 +197,11 @@ namespace Daltatia.Tests
     public class SelectionTests
     {
         [Fact]
-        public void PicksOfOtherCategoriesAreRefusedAndACancelledPickGivesNothing()
+        public void PicksOfOtherCategoriesOrNoneAreRefusedAndACancelledPickGivesNothing()
         {
             HostUI.Open();
             IEnumerable<Element> picked = null, cancelled = null;
-            var output = HostUI.Answer("10 12 99\n\n", () =>
+            var output = HostUI.Answer("10 12 1 99\n\n", () =>
             {
                 picked = Selection.SelectElements(BuiltInCategory.OST_Casework, "Pick");
                 cancelled = Selection.SelectElements(BuiltInCategory.OST_Casework, "Pick");
@@ -209,6 +209,7 @@ namespace Daltatia.Tests
 
             Assert.Equal(new[] { 10 }, HostUI.Ids(picked));
             Assert.Contains("Not picked: 12", output);
+            Assert.Contains("Not picked: 1" + Environment.NewLine, output);
             Assert.Empty(cancelled);
         }
 
@@ -267,6 +268,36 @@ namespace Daltatia.Tests
             var output = HostUI.Answer("ok\n", () => Timer.Finish("Done in "));
 
             Assert.Matches(@"Done in \d\d:\d\d:\d\d\.\d\d", output);
+        }
+
+        /// <summary>Types the name into the open file dialog and presses its button, or cancels it.</summary>
+        static string File(Func<string> show, string name)
+        {
+            var timer = new WF.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = WF.Application.OpenForms.Cast<WF.Form>().LastOrDefault(x => x.Modal);
+                if (form == null) return;
+                timer.Stop();
+                if (name == null) { form.CancelButton.PerformClick(); return; }
+                Controls(form).OfType<WF.ComboBox>().First(x => x.DropDownStyle == WF.ComboBoxStyle.DropDown).Text = name;
+                ((WF.Button)form.AcceptButton).PerformClick();
+            };
+            timer.Start();
+            var path = show();
+            timer.Dispose();
+            return path;
+        }
+
+        static IEnumerable<WF.Control> Controls(WF.Control control) => control.Controls.Cast<WF.Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
+
+        [Fact]
+        public void FileDialogsGiveThePathOrAnEmptyTextOnCancel()
+        {
+            var name = Path.Combine(Path.GetTempPath(), "report.xlsx");
+
+            Assert.Equal(name, File(() => McFileDialog.Save("old.xlsx", "Excel", "xlsx"), name));
+            Assert.Equal("", File(() => McFileDialog.Open("", "Excel", "xlsx"), null));
         }
 
         [Fact]

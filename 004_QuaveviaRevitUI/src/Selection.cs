@@ -1805,9 +1805,9 @@ namespace Quavevia.Revit.UI
 					return true;
 				}
 
-				int categoryId = e.Category.Id.IntegerValue;
 				try
 				{
+					int categoryId = e.Category.Id.IntegerValue;
 					foreach (DB.BuiltInCategory bic in _cats)
 					{
 						if (Quavevia.Revit.DB.McxElement.BuiltCategory(e) == bic)

@@ -51,7 +51,7 @@ namespace Autodesk.Revit.UI
             var buttons = Enum.GetValues(typeof(TaskDialogCommonButtons)).Cast<TaskDialogCommonButtons>()
                 .Where(b => b != TaskDialogCommonButtons.None && CommonButtons.HasFlag(b)).Select(b => b.ToString()).ToList();
             if (buttons.Count == 0 && links.Count == 0) buttons.Add("Close");
-            Console.WriteLine("== " + (TitleAutoPrefix ? "Revit - " : "") + Title + (MainIcon == TaskDialogIcon.TaskDialogIconNone ? "" : " [" + MainIcon.ToString().Substring(14) + "]"));
+            Console.WriteLine("== " + Title + (MainIcon == TaskDialogIcon.TaskDialogIconNone ? "" : " [" + MainIcon.ToString().Substring(14) + "]"));
             foreach (var text in new[] { MainInstruction, MainContent, ExpandedContent, FooterText })
                 if (!string.IsNullOrEmpty(text)) Console.WriteLine(text);
             foreach (var link in links) Console.WriteLine("  " + link.Key.ToString().Substring(11) + ") " + link.Value);
