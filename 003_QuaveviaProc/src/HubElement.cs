@@ -53,10 +53,7 @@ namespace Quavevia.Proc
                 // Name is set only after the hub id converts, so a failed entry keeps a null Name.
                 Hub_Nested = val[1].ToMc();
                 Name = val[0];
-                if (!Hub_Nested.IsValid())
-                {
-                    IsValid = false;
-                }
+                IsValid = Hub_Nested.IsValid();
             }
             catch
             {

@@ -117,11 +117,11 @@ namespace Quavevia.Proc
             }
             else if (sft == BySft.Top)
             {
-                xyz = McxTransform.TransformZ(pt, ZType.Absolute, bbxyz.Min.Z);
+                xyz = McxTransform.TransformZ(pt, ZType.Absolute, bbxyz.Max.Z);
             }
             else if (sft == BySft.Bottom)
             {
-                xyz = McxTransform.TransformZ(pt, ZType.Absolute, bbxyz.Max.Z);
+                xyz = McxTransform.TransformZ(pt, ZType.Absolute, bbxyz.Min.Z);
             }
             // The shift is added after the absolute height, e.g. a mid height of 10 with z_move 2
             // gives 12.

@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace Quavevia.Revit.DB
@@ -24,14 +24,33 @@ namespace Quavevia.Revit.DB
 
         public ElementType GetTypeElement() => McxElementType.GetTypeElement(Element);
 
-        // The element's geometry: the host stand-in holds none yet (issue 7 writes these).
-        public XYZ MidPoint() => throw new NotImplementedException();
-        public Curve BaseCurve() => throw new NotImplementedException();
-        public XYZ GetLocationPoint() => throw new NotImplementedException();
-        public Solid GetSolid() => throw new NotImplementedException();
-        public Solid GetSolid(GeometryVisibility visibility) => throw new NotImplementedException();
-        public BoundingBoxXYZ GetBoundingBoxXYZ() => throw new NotImplementedException();
-        public Outline ToOutline() => throw new NotImplementedException();
-        public List<Curve> GetCurves() => throw new NotImplementedException();
+        /// <summary>
+        /// The middle of the element's base curve, else its location point, else the middle of its box.
+        /// </summary>
+        public XYZ MidPoint() => BaseCurve()?.MidPoint() ?? GetLocationPoint() ?? GetBoundingBoxXYZ()?.MidPoint();
+
+        /// <summary>
+        /// The curve that places the element (a wall's or a pipe's), or null.
+        /// </summary>
+        public Curve BaseCurve() => (Element.Location as LocationCurve)?.Curve;
+
+        public XYZ GetLocationPoint() => (Element.Location as LocationPoint)?.Point;
+
+        public Solid GetSolid() => GetSolid(GeometryVisibility.Visible);
+
+        /// <summary>
+        /// The element's solids joined into one (its void forms for Void); null when it has none.
+        /// </summary>
+        public Solid GetSolid(GeometryVisibility visibility) => Element.get_Geometry(new Options { IncludeNonVisibleObjects = visibility == GeometryVisibility.Void })
+            .OfType<Solid>().Where(x => (x.Visibility == Visibility.Invisible) == (visibility == GeometryVisibility.Void)).ToList().Union();
+
+        public BoundingBoxXYZ GetBoundingBoxXYZ() => Element.get_BoundingBox(null);
+
+        public Outline ToOutline() => McxOutline.ToOutline(GetBoundingBoxXYZ());
+
+        /// <summary>
+        /// The element's base curve and the curves among its geometry.
+        /// </summary>
+        public List<Curve> GetCurves() => new[] { BaseCurve() }.Concat(Element.get_Geometry(new Options()).OfType<Curve>()).Where(x => x != null).ToList();
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
@@ -15,7 +14,9 @@ namespace Quavevia.Revit.DB
 
         public static bool IsValid(this SharedParameterElement par) => par != null && par.IsValidObject;
 
-        // Global parameters hold no value in the host stand-in yet (issue 7).
-        public static string AsValueString(this GlobalParameter gp) => throw new NotImplementedException();
+        /// <summary>
+        /// The text a global parameter holds; "" when it holds none.
+        /// </summary>
+        public static string AsValueString(this GlobalParameter gp) => (gp.GetValue() as StringParameterValue)?.Value ?? "";
     }
 }

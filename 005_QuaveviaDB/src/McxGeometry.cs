@@ -20,15 +20,11 @@ namespace Quavevia.Revit.DB
         }
 
         /// <summary>
-        /// A slab of the given thickness on a planar face: the face and its copy moved along the normal.
+        /// A slab of the given thickness on the face, on the side its normal points to.
         /// </summary>
         public static Solid ToSolid(this Face face, double thickness)
         {
-            var planar = (PlanarFace)face;
-            var n = planar.FaceNormal;
-            var o = planar.Origin;
-            var top = new PlanarFace(new XYZ(o.X + n.X * thickness, o.Y + n.Y * thickness, o.Z + n.Z * thickness), n, planar.Area);
-            return new Solid(new List<Face> { planar, top });
+            return GeometryCreationUtilities.CreateExtrusionGeometry(face.GetEdgesAsCurveLoops(), face.CurveloopBase().GetPlane().Normal, thickness);
         }
     }
 

@@ -20,9 +20,9 @@ namespace Quavevia.Revit.DB
         public static string AsValueStringUnitNo(this Parameter par) => Regex.Replace(par.AsValueString() ?? "", @"\s*[^\d\s.,-]+$", "");
 
         /// <summary>
-        /// The display text, or the given text when the parameter has no value.
+        /// The display text, or the given text when the parameter has no value or the element has no such parameter (null).
         /// </summary>
-        public static string GetAsValueString(this Parameter par, string empty) => par.HasValue ? par.AsValueString() : empty;
+        public static string GetAsValueString(this Parameter par, string empty) => par != null && par.HasValue ? par.AsValueString() : empty;
 
         /// <summary>
         /// Empties a text parameter.

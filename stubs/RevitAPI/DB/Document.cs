@@ -52,6 +52,7 @@ namespace Autodesk.Revit.DB
                 element.Name = (string)json["Name"];
                 element.Document = doc;
                 element.LevelId = new ElementId((int?)json["Level"] ?? -1);
+                ReadGeometry(element, json);
                 if (element is ParameterFilterElement filter)
                     filter.Categories = json["Categories"].Select(c => new ElementId((int)Enum.Parse(typeof(BuiltInCategory), (string)c))).ToList();
                 if (json["Category"] != null)

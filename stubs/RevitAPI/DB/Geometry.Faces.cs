@@ -1,18 +1,20 @@
-// Stand-in for the host's geometry objects (RevitAPI): faces, solids, transforms, planes and the geometry of an
-// element. A model file holds no geometry, so an element's geometry is empty.
+// Stand-in for the host's geometry objects (RevitAPI): transforms, planes and the geometry of an element, the
+// shapes its model file gives it (Geometry.Solids.cs has the solids and faces).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public abstract class GeometryObject
+    public abstract partial class GeometryObject
     {
     }
 
     public class GeometryElement : GeometryObject, IEnumerable<GeometryObject>
     {
-        public IEnumerator<GeometryObject> GetEnumerator() => Enumerable.Empty<GeometryObject>().GetEnumerator();
+        private readonly List<GeometryObject> objects;
+        internal GeometryElement(IEnumerable<GeometryObject> objects) { this.objects = objects.ToList(); }
+        public IEnumerator<GeometryObject> GetEnumerator() => objects.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
@@ -24,31 +26,7 @@ namespace Autodesk.Revit.DB
 
     public class Options
     {
-    }
-
-    public abstract class Face : GeometryObject
-    {
-        public double Area { get; protected set; }
-        internal abstract Face Transformed(Transform transform);
-    }
-
-    public class PlanarFace : Face
-    {
-        public PlanarFace(XYZ origin, XYZ faceNormal, double area) { Origin = origin; FaceNormal = faceNormal; Area = area; }
-        public XYZ Origin { get; }
-        public XYZ FaceNormal { get; }
-        internal override Face Transformed(Transform transform) => new PlanarFace(transform.OfPoint(Origin), transform.OfVector(FaceNormal), Area);
-    }
-
-    public class Solid : GeometryObject
-    {
-        public Solid(IEnumerable<Face> faces) { Faces = faces.ToList(); }
-        public IList<Face> Faces { get; }
-    }
-
-    public static class SolidUtils
-    {
-        public static Solid CreateTransformed(Solid solid, Transform transform) => new Solid(solid.Faces.Select(f => f.Transformed(transform)));
+        public bool IncludeNonVisibleObjects { get; set; }
     }
 
     public partial class Transform
@@ -81,7 +59,9 @@ namespace Autodesk.Revit.DB
 
     public partial class Element
     {
-        public GeometryElement get_Geometry(Options options) => new GeometryElement();
+        /// <summary>The element's shapes; those that are not visible (void forms) only when the options ask for them.</summary>
+        public GeometryElement get_Geometry(Options options) =>
+            new GeometryElement(Shapes.Where(x => options.IncludeNonVisibleObjects || x.Visibility == Visibility.Visible));
 
         /// <summary>No reference reaches a face or an edge of a model that holds no geometry.</summary>
         public GeometryObject GetGeometryObjectFromReference(Reference reference) => null;

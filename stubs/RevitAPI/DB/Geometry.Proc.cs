@@ -1,5 +1,5 @@
-// Stand-in for the host's geometry classes (RevitAPI) that the formula engine (003) names: declared with the
-// members it calls; issue 7 makes them compute.
+// Stand-in for the host's geometry classes (RevitAPI) that the formula engine (003) names: basis vectors,
+// rotations, outlines and boxes.
 using System;
 
 namespace Autodesk.Revit.DB
@@ -9,11 +9,6 @@ namespace Autodesk.Revit.DB
         public static XYZ BasisX { get; } = new XYZ(1, 0, 0);
         public static XYZ BasisY { get; } = new XYZ(0, 1, 0);
         public static XYZ BasisZ { get; } = new XYZ(0, 0, 1);
-    }
-
-    public abstract partial class Curve
-    {
-        public Curve CreateTransformed(Transform transform) => throw new NotImplementedException();
     }
 
     public partial class Transform
@@ -32,14 +27,6 @@ namespace Autodesk.Revit.DB
             var p = Rotate(point);
             return new Transform(new XYZ(point.X - p.X, point.Y - p.Y, point.Z - p.Z), Rotate(XYZ.BasisX), Rotate(XYZ.BasisY), Rotate(XYZ.BasisZ));
         }
-    }
-
-    public class Edge : GeometryObject
-    {
-    }
-
-    public class CurveLoop
-    {
     }
 
     public class CurveArray

@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
     {
     }
 
-    public class GlobalParameter : Element
+    public partial class GlobalParameter : Element
     {
     }
 

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Quavevia.Proc;
+using Quavevia.Revit.DB;
+using Xunit;
+
+namespace Daltatia.Tests
+{
+    using Properties = Quavevia.Proc.Properties;
+
+    /// <summary>
+    /// The geometry of the formula engine (003) on Shapes.json: a wall (2) with a void, a door in it (3), a box
+    /// far away (4) and a bench along a half circle (5).
+    /// </summary>
+    [Collection("Host UI")]
+    public class GeometryTests
+    {
+        internal static Document Open(string model)
+        {
+            var app = new Autodesk.Revit.ApplicationServices.Application();
+            var doc = app.OpenDocumentFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Models", model));
+            McDocument.UIApplication = new UIApplication(app) { ActiveUIDocument = new UIDocument(doc) };
+            return doc;
+        }
+
+        static McElement El(Document doc, int id) => doc.GetElement(new ElementId(id)).ToMc();
+
+        static object Shape(McElement el, params string[] steps) => Properties.CreateSolidBy(el, steps.ToList());
+
+        [Fact]
+        public void CreateSolidByBuildsSolidsFromTheElementsShapeCurveAndFaces()
+        {
+            var doc = Open("Shapes.json");
+            var wall = El(doc, 2);
+
+            Assert.Equal(30, ((Solid)Shape(wall, "Solid")).Volume, 9);
+            Assert.Equal(4, ((Solid)Shape(wall, "Solid(Void)")).Volume, 9);
+            var strip = (Solid)Shape(wall, "BaseCurve", "ToSolid(1;3)");
+            Assert.Equal((30d, -1.5, 1.5), (Math.Round(strip.Volume, 9), strip.GetBoundingBox().Min.Z, strip.GetBoundingBox().Max.Z));
+            var slab = (Solid)Shape(wall, "Faces.Top", "ToSolid(Normal;2)");
+            Assert.Equal((20d, 3d, 5d), (Math.Round(slab.Volume, 9), slab.GetBoundingBox().Min.Z, slab.GetBoundingBox().Max.Z));
+            // A strip 1 wide along the bench's half circle of radius 5: half of a ring between radii 4.5 and 5.5.
+            Assert.Equal(5 * Math.PI, ((Solid)Shape(El(doc, 5), "BaseCurve", "ToSolid(1;1)")).Volume, 1);
+            Assert.Equal(30, ((Solid)Shape(wall, "BoundingBox", "ToSolid")).Volume, 9);
+        }
+
+        [Fact]
+        public void IsIntersectByAnswersOnTheShapes()
+        {
+            var doc = Open("Shapes.json");
+            object wall = Shape(El(doc, 2), "Solid"), door = Shape(El(doc, 3), "Solid"), box = Shape(El(doc, 4), "Solid");
+            var across = new XYZ(5, 0, 1).ToLine(new XYZ(5, 20, 1));
+
+            Assert.True(Properties.IsIntersectBy(wall, door));
+            Assert.False(Properties.IsIntersectBy(box, wall));
+            Assert.True(Properties.IsIntersectBy(across, El(doc, 5).BaseCurve()));
+            Assert.False(Properties.IsIntersectBy(across, El(doc, 2).BaseCurve()));
+            Assert.True(Properties.IsIntersectBy(across, box) == false && Properties.IsIntersectBy(wall, across));
+            Assert.True(Properties.IsIntersectBy(new XYZ(5, 0, 1), wall));
+            Assert.False(Properties.IsIntersectBy(wall, new XYZ(5, 0, 4)));
+            Assert.True(Properties.IsIntersectBy(El(doc, 2).GetBoundingBoxXYZ(), new XYZ(10, 0.5, 3)));
+        }
+
+        [Fact]
+        public void TopAndBottomAreTheFacesAndHeightsAboveAndBelow()
+        {
+            var doc = Open("Shapes.json");
+            var wall = El(doc, 2);
+
+            var top = ((List<Face>)Shape(wall, "Faces.Top")).Cast<PlanarFace>().Single();
+            var bottom = ((List<Face>)Shape(wall, "Faces.Bottom")).Cast<PlanarFace>().Single();
+            Assert.Equal((3d, 1d, 10d), (top.Origin.Z, top.FaceNormal.Z, top.Area));
+            Assert.Equal((0d, -1d), (bottom.Origin.Z, bottom.FaceNormal.Z));
+            Assert.Equal(4, ((List<Face>)Shape(wall, "Faces.Side")).Count);
+            Assert.Equal(3, Properties.GetPointBySubFaceType(wall, new XYZ(1, 0, 1), Properties.BySft.Top, 0).Z);
+            Assert.Equal(0.5, Properties.GetPointBySubFaceType(wall, new XYZ(1, 0, 1), Properties.BySft.Bottom, 0.5).Z);
+        }
+
+        [Fact]
+        public void OpeningsAreTheDoorAndWindowCategoriesAndAreExcludedById()
+        {
+            var doc = Open("Shapes.json");
+            var els = new List<McElement> { El(doc, 2), El(doc, 3), El(doc, 4) };
+
+            Assert.Equal(new[] { false, true, false }, els.Select(x => Properties.IsOpening(x.Element)));
+            Assert.Equal(new[] { "2", "4" }, Properties.Exclude(els, els.Where(x => Properties.IsOpening(x.Element)).Select(x => x.Element.ToMc()).ToList()).Select(x => x.Id));
+            Assert.Equal(new[] { "2", "3" }, Properties.Exclude(els, El(doc, 4)).Select(x => x.Id));
+        }
+    }
+}
