@@ -8,15 +8,6 @@ namespace Quavevia.Proc
     public partial class Properties
     {
         /// <summary>
-        /// The evaluator's core: applies the steps of lst_post one after another, starting from value.
-        /// Declared here so the part builds; the evaluator's issue (6) writes its body.
-        /// </summary>
-        internal static string PostValue(McElement mcelem_this, McElement mcelem, string value, List<string> lst_post, ref List<string> result, McFormulaSettings settings)
-        {
-            throw new NotImplementedException("Properties.PostValue");
-        }
-
-        /// <summary>
         /// The value a "*name*" parameter reads from the element, name being an ExtensionParameter member;
         /// a member with no value on the element throws.
         /// </summary>

@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Quavevia.Proc;
+using Quavevia.Revit.DB;
+using Xunit;
+
+namespace Daltatia.Tests
+{
+    /// <summary>
+    /// Formulas calculated as the program does (SmartParameter, Calculate) on a small model: level 1 with
+    /// three doors (3, 4, 5) of type 2.
+    /// </summary>
+    public class FormulaTests
+    {
+        const string Model = @"{ ""Title"": ""Doors"", ""Elements"": [
+            { ""Id"": 1, ""Class"": ""Level"", ""Name"": ""Level 1"" },
+            { ""Id"": 2, ""Class"": ""ElementType"", ""Name"": ""Door 900"" },
+            { ""Id"": 3, ""Class"": ""FamilyInstance"", ""Category"": ""OST_Doors"", ""Name"": ""Door"", ""Type"": 2, ""Level"": 1,
+              ""Parameters"": [ { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""1.5"" },
+                                { ""Name"": ""Mark"", ""StorageType"": ""String"", ""Value"": ""A1"" } ] },
+            { ""Id"": 4, ""Class"": ""FamilyInstance"", ""Category"": ""OST_Doors"", ""Name"": ""Door"", ""Type"": 2, ""Level"": 1,
+              ""Parameters"": [ { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""2.5"" },
+                                { ""Name"": ""Mark"", ""StorageType"": ""String"", ""Value"": ""B2"" } ] },
+            { ""Id"": 5, ""Class"": ""FamilyInstance"", ""Category"": ""OST_Doors"", ""Name"": ""Door"", ""Type"": 2, ""Level"": 1,
+              ""Parameters"": [ { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""0.5"" },
+                                { ""Name"": ""Mark"", ""StorageType"": ""String"", ""Value"": ""A3"" } ] } ] }";
+
+        internal static Document Open(string json)
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, json);
+            var doc = new Autodesk.Revit.ApplicationServices.Application().OpenDocumentFile(path);
+            McDocument.UIApplication = new UIApplication(doc.Application) { ActiveUIDocument = new UIDocument(doc) };
+            Settings._break_process = false;
+            Calculate.InitializeProcessor();
+            return doc;
+        }
+
+        static string Calc(string formula, int id = 3)
+        {
+            var doc = Open(Model);
+            return new SmartParameter(doc.GetElement(new ElementId(id)).ToMc(), formula).GetCalculate().Value;
+        }
+
+        [Fact]
+        public void ParameterStepReadsTheElementsParameter() => Assert.Equal("A1", Calc("[Mark]"));
+
+        [Fact]
+        public void PropertyStepReadsThePropertyPath() => Assert.Equal("Level 1", Calc("<LevelId.Name>"));
+
+        [Fact]
+        public void ListStepsGoOverTheLevelsElements() => Assert.Equal("4.5", Calc("<LevelId>:DependentElements:[Width]:Sum"));
+
+        [Fact]
+        public void WhereKeepsTheElementsItsConditionHolds()
+        {
+            Assert.Equal("3•5", Calc("<LevelId>:DependentElements:Where([Mark].StartsWith(A))"));
+            Assert.Equal("3•4", Calc("<LevelId>:DependentElements:Where([Width]>=1.5)"));
+            Assert.Equal("4", Calc("<LevelId>:DependentElements:Where([Width]>1 & [Mark]!=A1)"));
+        }
+
+        [Fact]
+        public void IfChoosesItsPartForEachItem() =>
+            Assert.Equal("narrow•B2•narrow", Calc("<LevelId>:DependentElements:If([Width]>2,[Mark],narrow)"));
+
+        [Fact]
+        public void FormatFormatsTheValueAndEachItemOfAList()
+        {
+            Assert.Equal("1.50", Calc(@"[Width]:{0\:F2}"));
+            Assert.Equal("1.50 m•2.50 m•0.50 m", Calc(@"<LevelId>:DependentElements:[Width]:{0\:F2} m"));
+        }
+
+        [Fact]
+        public void UnitStepConvertsFeetToMillimetres() => Assert.Equal("457", Calc(@"[Width:AsDouble]:mm:{0\:F0}"));
+
+        [Fact]
+        public void VariablesKeepTheValueAndFunctionsRunOnIt() =>
+            Assert.Equal("A1-1.5-2.25", Calc("<var w [Width]>:<fun sq Math.Pow({x},2)>:[Width]:{sq}:<var s {0}>:[Mark]:{0}-{w}-{s}"));
+
+        [Fact]
+        public void NestedStepsRunOnTheItemAndOnThisElement() =>
+            Assert.Equal("4", Calc("<LevelId>:DependentElements:Where([Width]:Math.Pow({x},2)>[Width]:Math.Pow({x},3))"));
+
+        [Fact]
+        public void FailedStepGivesItsMessageAndTheStep() =>
+            Assert.Equal("TryParse double:A1=null:PV:Math.Sqrt({x})", Calc("[Mark]:Math.Sqrt({x})"));
+
+        [Fact]
+        public void UnbalancedBracketIsReported() =>
+            Assert.Equal(McLanguage.Get("в формуле отсутствует"), Calc("[Mark"));
+    }
+}
