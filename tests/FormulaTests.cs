@@ -88,6 +88,60 @@ namespace Daltatia.Tests
         public void FailedStepGivesItsMessageAndTheStep() =>
             Assert.Equal("TryParse double:A1=null:PV:Math.Sqrt({x})", Calc("[Mark]:Math.Sqrt({x})"));
 
+        const string SmartModel = @"{ ""Title"": ""Smart"", ""Elements"": [
+            { ""Id"": 1, ""Class"": ""Level"", ""Name"": ""Level 1"" },
+            { ""Id"": 20, ""Class"": ""ViewSchedule"", ""Name"": ""Styles"", ""KeyParameter"": ""Style"" },
+            { ""Id"": 21, ""Name"": ""Narrow"", ""View"": 20 },
+            { ""Id"": 22, ""Name"": ""Wide"", ""View"": 20 },
+            { ""Id"": 3, ""Class"": ""FamilyInstance"", ""Name"": ""Door"", ""Level"": 1, ""Parameters"": [
+              { ""Name"": ""Mark"", ""StorageType"": ""String"", ""Value"": ""A1"" },
+              { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""1.5"" },
+              { ""Name"": ""Note"", ""StorageType"": ""String"", ""Value"": ""old"" },
+              { ""Name"": ""&Note"", ""StorageType"": ""String"", ""Value"": ""{2}:[Mark] / [Width]"" },
+              { ""Name"": ""Area"", ""StorageType"": ""Double"", ""Value"": ""0"" },
+              { ""Name"": ""&Area"", ""StorageType"": ""String"", ""Value"": ""[Width]:Math.Pow({x},2)"" },
+              { ""Name"": ""Count"", ""StorageType"": ""Integer"", ""Value"": ""0"" },
+              { ""Name"": ""&Count"", ""StorageType"": ""String"", ""Value"": ""<LevelId>:DependentElements:Count"" },
+              { ""Name"": ""Style"", ""StorageType"": ""ElementId"", ""Value"": ""21"" },
+              { ""Name"": ""&Style"", ""StorageType"": ""String"", ""Value"": ""{1}:If([Width]==1.5,Wide,Narrow)"" },
+              { ""Name"": ""Phase"", ""StorageType"": ""ElementId"", ""Value"": ""-1"" },
+              { ""Name"": ""&Phase"", ""StorageType"": ""String"", ""Value"": ""7"" } ] } ] }";
+
+        [Fact]
+        public void SetCalculateWritesEachSmartParameterByItsStorageType()
+        {
+            var door = Open(SmartModel).GetElement(new ElementId(3));
+            var group = new SmartParameterGroup(door);
+            foreach (var smart in group.SmartParameters)
+                smart.SetCalculate();
+
+            Assert.Equal(new[] { "&Area", "&Count", "&Phase", "&Style", "&Note" }, group.SmartParameters.Select(x => x.ParameterName));
+            Assert.Equal("A1 / 1.5", door.LookupParameter("Note").AsString());
+            Assert.Equal(2.25, door.LookupParameter("Area").AsDouble());
+            Assert.Equal(1, door.LookupParameter("Count").AsInteger());
+            Assert.Equal(22, door.LookupParameter("Style").AsElementId().IntegerValue);
+            Assert.Equal(7, door.LookupParameter("Phase").AsElementId().IntegerValue);
+        }
+
+        [Fact]
+        public void SetCalculateMarksAValueItCannotWriteAndClearsAnEmptyText()
+        {
+            var doc = Open(@"{ ""Title"": ""Smart"", ""Elements"": [ { ""Id"": 3, ""Name"": ""Door"", ""Parameters"": [
+              { ""Name"": ""Depth"", ""StorageType"": ""Double"", ""Value"": ""1"" },
+              { ""Name"": ""&Depth"", ""StorageType"": ""String"", ""Value"": ""[Nope]"" },
+              { ""Name"": ""Note"", ""StorageType"": ""String"", ""Value"": ""old"" },
+              { ""Name"": ""&Note"", ""StorageType"": ""String"", ""Value"": ""[Nope]"" },
+              { ""Name"": ""Mark"", ""StorageType"": ""String"", ""Value"": ""old"", ""ReadOnly"": true },
+              { ""Name"": ""&Mark"", ""StorageType"": ""String"", ""Value"": ""new"" } ] } ] }");
+            var door = doc.GetElement(new ElementId(3));
+            foreach (var smart in new SmartParameterGroup(door).SmartParameters)
+                smart.SetCalculate();
+
+            Assert.Equal(-10000000, door.LookupParameter("Depth").AsDouble());
+            Assert.Equal("", door.LookupParameter("Note").AsString());
+            Assert.Equal("old", door.LookupParameter("Mark").AsString());
+        }
+
         [Fact]
         public void UnbalancedBracketIsReported() =>
             Assert.Equal(McLanguage.Get("в формуле отсутствует"), Calc("[Mark"));

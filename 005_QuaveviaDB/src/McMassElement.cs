@@ -1,4 +1,4 @@
-using System;
+using System.Linq;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 
@@ -14,16 +14,28 @@ namespace Quavevia.Revit.DB
         }
     }
 
-    // The document caches of Calculate.InitializeProcessor: written by the evaluator's issue (6).
     public static class McMassElement
     {
-        public static IEnumerable<MassElement> GetMasses(Document doc) => throw new NotImplementedException();
+        /// <summary>
+        /// The masses of the document.
+        /// </summary>
+        public static IEnumerable<MassElement> GetMasses(Document doc) =>
+            new FilteredElementCollector(doc).OfCategory(BuiltInCategory.OST_Mass).Select(x => new MassElement(x, null));
 
-        public static IEnumerable<MassElement> GetLinkMasses(Document doc) => throw new NotImplementedException();
+        /// <summary>
+        /// The masses of the models the document's loaded links place, each with its link instance.
+        /// </summary>
+        public static IEnumerable<MassElement> GetLinkMasses(Document doc) =>
+            McDocument.RevitLinkInstances.Get(doc).Where(x => x.GetLinkDocument() != null)
+                .SelectMany(x => new FilteredElementCollector(x.GetLinkDocument()).OfCategory(BuiltInCategory.OST_Mass).Select(y => new MassElement(y, x)));
     }
 
     public static class McLevel
     {
-        public static IEnumerable<Level> GetSortedLevels_Elevation(Document doc) => throw new NotImplementedException();
+        /// <summary>
+        /// The levels of the document, the lowest first.
+        /// </summary>
+        public static IEnumerable<Level> GetSortedLevels_Elevation(Document doc) =>
+            new FilteredElementCollector(doc).OfClass(typeof(Level)).Cast<Level>().OrderBy(x => x.Elevation);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Autodesk.Revit.DB;
 
@@ -29,9 +30,23 @@ namespace Quavevia.Revit.DB
         /// </summary>
         public static void ClearValueX(this Parameter par) => par.Set("");
 
-        // Key schedules are not in the host stand-in yet: the issue that writes SetCalculate's model side (6) writes these.
-        public static bool IsKeySchedule(this Parameter par) => throw new NotImplementedException();
+        /// <summary>
+        /// A parameter whose value is a row of a key schedule: a key schedule of its element's document keys it.
+        /// </summary>
+        public static bool IsKeySchedule(this Parameter par) => par.StorageType == StorageType.ElementId && GetKeySchedule(par) != null;
 
-        public static Element GetKeyId(this Parameter par, string key) => throw new NotImplementedException();
+        /// <summary>
+        /// The row of the parameter's key schedule whose key is the given text; null when no row has it.
+        /// </summary>
+        public static Element GetKeyId(this Parameter par, string key)
+        {
+            var schedule = GetKeySchedule(par);
+            return schedule == null ? null : new FilteredElementCollector(schedule.Document)
+                .FirstOrDefault(x => x.OwnerViewId.Equals(schedule.Id) && x.Name == key);
+        }
+
+        private static ViewSchedule GetKeySchedule(Parameter par) => par.Element?.Document == null ? null :
+            new FilteredElementCollector(par.Element.Document).OfClass(typeof(ViewSchedule)).Cast<ViewSchedule>()
+                .FirstOrDefault(x => x.KeyScheduleParameterName == par.Definition.Name);
     }
 }

@@ -72,6 +72,7 @@ namespace Autodesk.Revit.DB
                     link.LinkDocument = linkPath == null ? Read(app, (JObject)json["Model"], "", folder, true)
                         : app.Documents.FirstOrDefault(d => d.PathName == linkPath) ?? (File.Exists(linkPath) ? Open(app, linkPath, true) : null);
                 }
+                ReadFormulaPart(element, json);
                 doc.Elements.Add(element);
             }
             return doc;

@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
             new Category { Id = new ElementId((int)categoryId), Name = categoryId.ToString() };
     }
 
-    public class Level : Element
+    public partial class Level : Element
     {
     }
 
