@@ -11,8 +11,10 @@ namespace Daltatia.Tests
 {
     /// <summary>
     /// Formulas calculated as the program does (SmartParameter, Calculate) on a small model: level 1 with
-    /// three doors (3, 4, 5) of type 2.
+    /// three doors (3, 4, 5) of type 2. The engine keeps its state in statics, so these run in the host's
+    /// collection, one at a time.
     /// </summary>
+    [Collection("Host UI")]
     public class FormulaTests
     {
         const string Model = @"{ ""Title"": ""Doors"", ""Elements"": [
