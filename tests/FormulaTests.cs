@@ -57,6 +57,35 @@ namespace Daltatia.Tests
         public void ListStepsGoOverTheLevelsElements() => Assert.Equal("4.5", Calc("<LevelId>:DependentElements:[Width]:Sum"));
 
         [Fact]
+        public void ListStepsGiveWhatTheExamplesSay()
+        {
+            Assert.Equal("Дверь•Окно•Стена•Лестница", Calc("Дверь•Окно•Стена:Add(Лестница)"));
+            Assert.Equal("Дверь", Calc("Дверь•Окно•Стена:First"));
+            Assert.Equal("Стена", Calc("Дверь•Окно•Стена:Last"));
+            Assert.Equal("3", Calc("Дверь•Окно•Стена:Count"));
+            Assert.Equal("Стена", Calc("Дверь•Стена•Перекрытие:Where(EndsWith(ена))"));
+        }
+
+        [Fact]
+        public void ElementStepsNameElementsAndTheirTypes()
+        {
+            Assert.Equal("B2•A3", Calc("Id(4,5):[Mark]"));
+            Assert.Equal("Door 900", Calc("Type"));
+            Assert.Equal("3•4•5", Calc("<LevelId>:DependentElements:Type.Contains(900)"));
+            Assert.Equal("", Calc("<LevelId>:DependentElements:Type.Contains(1200)"));
+        }
+
+        [Fact]
+        public void StopTokenEndsTheFormulaAtItsStep()
+        {
+            var value = Calc("[Mark]:#r:[Width]");
+            var stopped = Settings._break_process;
+            Settings._break_process = false;
+
+            Assert.Equal(("A1", true), (value, stopped));
+        }
+
+        [Fact]
         public void WhereKeepsTheElementsItsConditionHolds()
         {
             Assert.Equal("3•5", Calc("<LevelId>:DependentElements:Where([Mark].StartsWith(A))"));
