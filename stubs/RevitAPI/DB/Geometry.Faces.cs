@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
         public Transform Transform { get; }
     }
 
-    public class Options
+    public partial class Options
     {
     }
 
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
         internal override Face Transformed(Transform transform) => new PlanarFace(transform.OfPoint(Origin), transform.OfVector(FaceNormal), Area);
     }
 
-    public class Solid : GeometryObject
+    public partial class Solid : GeometryObject
     {
         public Solid(IEnumerable<Face> faces) { Faces = faces.ToList(); }
         public IList<Face> Faces { get; }

@@ -1,0 +1,9 @@
+namespace L2pu7PTMxk4tidW7gH;
+
+/// <summary>
+/// Stands for the plug-in's hidden resources; it decodes nothing and holds no title.
+/// </summary>
+internal class PluginResources
+{
+	internal static string PluginTitle;
+}

@@ -1,0 +1,11 @@
+// Stand-in for the host's ribbon items (RevitAPIUI) that 002 keeps.
+namespace Autodesk.Revit.UI
+{
+    public abstract class RibbonItem
+    {
+    }
+
+    public class SplitButton : RibbonItem
+    {
+    }
+}
