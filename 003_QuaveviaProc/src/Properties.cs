@@ -4,23 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using Quavevia.Proc.Element;
 using Quavevia.Proc.Resources;
 using Quavevia.Revit.DB;
-using Quavevia.Revit.DB.ClassesY;
-using Quavevia.Revit.DB.ComboItems;
-using Quavevia.Revit.DB.Elements;
-using Quavevia.Revit.DB.ElementsCopy;
-using Quavevia.Revit.DB.ElementsParents;
-using Quavevia.Revit.DB.ElementsParents.Values;
-using Quavevia.Revit.DB.Global;
-using Quavevia.Revit.DB.Global.Modifiable;
-using Quavevia.Revit.DB.Props;
-using Quavevia.Revit.DB.Style;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Mechanical;
-using Autodesk.Revit.DB.Plumbing;
-using Autodesk.Revit.DB.Structure;
 
 namespace Quavevia.Proc
 {
@@ -110,7 +96,7 @@ namespace Quavevia.Proc
             }
             else
             {
-                int cnt = new Regex("Where").Matches(sign).Count;
+                int cnt = new Regex("Where\\(").Matches(sign).Count;
                 // Balancing groups: "(?<Level>\()" pushes on each '(' and "(?<-Level>\))" pops on
                 // each ')'. "(?(Level)(?!))" fails while any push is left, so each match runs from
                 // "Where(" to its own closing ')', nested calls included.
@@ -151,7 +137,7 @@ namespace Quavevia.Proc
             }
             else
             {
-                int cnt = new Regex("Select").Matches(sign).Count;
+                int cnt = new Regex("Select\\(").Matches(sign).Count;
                 string text = "Select\\(([^()]+|(?<Level>\\()|(?<-Level>\\)))+(?(Level)(?!))\\)";
                 try
                 {
@@ -182,7 +168,7 @@ namespace Quavevia.Proc
             }
             else
             {
-                int cnt = new Regex("If").Matches(sign).Count;
+                int cnt = new Regex("If\\(").Matches(sign).Count;
                 string text = "If\\(([^()]+|(?<Level>\\()|(?<-Level>\\)))+(?(Level)(?!))\\)";
                 try
                 {

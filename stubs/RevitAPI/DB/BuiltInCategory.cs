@@ -7,5 +7,15 @@ namespace Autodesk.Revit.DB
         OST_GenericModel,
         OST_MechanicalEquipment,
         OST_Casework,
+        OST_Doors,
+        OST_Windows,
+        OST_SWallRectOpening,
+        OST_ArcWallRectOpening,
+        OST_CeilingOpening,
+        OST_FloorOpening,
+        OST_ColumnOpening,
+        OST_StructuralFramingOpening,
+        OST_RoofOpening,
+        OST_ShaftOpening,
     }
 }
