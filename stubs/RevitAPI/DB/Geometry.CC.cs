@@ -1,5 +1,5 @@
 // Stand-in for the host's geometry members (RevitAPI) that 002 calls: a solid's volume, the detail
-// level geometry is read at, and outlines.
+// level geometry is read at.
 using System.Linq;
 
 namespace Autodesk.Revit.DB
@@ -19,8 +19,4 @@ namespace Autodesk.Revit.DB
     }
 
     public enum ViewDetailLevel { Fine }
-
-    public partial class Outline
-    {
-    }
 }
