@@ -643,7 +643,7 @@ namespace Quavevia.Proc
 
         internal static List<string> GetStartWith(string str, SubAtom type, string separator)
         {
-            string value = str.Split(new string[] { type.ToString() + ".StartWith(" }, StringSplitOptions.None)[1].TrimEnd(')');
+            string value = str.Split(new string[] { type.ToString() + ".StartsWith(" }, StringSplitOptions.None)[1].TrimEnd(')');
             if (separator != "")
             {
                 return value.Split(new string[] { separator }, StringSplitOptions.None).ToList();
@@ -653,7 +653,7 @@ namespace Quavevia.Proc
         internal static string GetStartWith(string str, SubAtom type)
         {
             // Unlike the separator overload, exactly one closing character is dropped.
-            string value = str.Split(new string[] { type.ToString() + ".StartWith(" }, StringSplitOptions.None)[1];
+            string value = str.Split(new string[] { type.ToString() + ".StartsWith(" }, StringSplitOptions.None)[1];
             value = value.Substring(0, value.Length - 1);
             return value;
         }

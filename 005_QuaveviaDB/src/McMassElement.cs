@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace Quavevia.Revit.DB
@@ -14,16 +14,24 @@ namespace Quavevia.Revit.DB
         }
     }
 
-    // The document caches of Calculate.InitializeProcessor: written by the evaluator's issue (6).
     public static class McMassElement
     {
-        public static IEnumerable<MassElement> GetMasses(Document doc) => throw new NotImplementedException();
+        public static IEnumerable<MassElement> GetMasses(Document doc) => Masses(doc).Select(x => new MassElement(x, null));
 
-        public static IEnumerable<MassElement> GetLinkMasses(Document doc) => throw new NotImplementedException();
+        /// <summary>
+        /// The masses of the loaded linked models, each with its link instance.
+        /// </summary>
+        public static IEnumerable<MassElement> GetLinkMasses(Document doc) =>
+            McDocument.RevitLinkInstances.Get(doc).Where(x => x.GetLinkDocument() != null)
+                .SelectMany(link => Masses(link.GetLinkDocument()).Select(x => new MassElement(x, link)));
+
+        private static IEnumerable<Element> Masses(Document doc) =>
+            new FilteredElementCollector(doc).OfCategory(BuiltInCategory.OST_Mass).WhereElementIsNotElementType();
     }
 
     public static class McLevel
     {
-        public static IEnumerable<Level> GetSortedLevels_Elevation(Document doc) => throw new NotImplementedException();
+        public static IEnumerable<Level> GetSortedLevels_Elevation(Document doc) =>
+            new FilteredElementCollector(doc).OfClass(typeof(Level)).Cast<Level>().OrderBy(x => x.Elevation);
     }
 }

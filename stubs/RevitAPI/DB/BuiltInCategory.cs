@@ -17,5 +17,6 @@ namespace Autodesk.Revit.DB
         OST_StructuralFramingOpening,
         OST_RoofOpening,
         OST_ShaftOpening,
+        OST_Mass,
     }
 }

@@ -24,6 +24,7 @@ namespace Autodesk.Revit.DB
 
     public class Level : Element
     {
+        public double Elevation => LookupParameter("Elevation")?.AsDouble() ?? 0;
     }
 
     public class SpatialElement : Element
