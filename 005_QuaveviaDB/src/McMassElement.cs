@@ -1,5 +1,5 @@
-using System.Collections.Generic;
 using System.Linq;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 
 namespace Quavevia.Revit.DB
@@ -16,21 +16,25 @@ namespace Quavevia.Revit.DB
 
     public static class McMassElement
     {
-        public static IEnumerable<MassElement> GetMasses(Document doc) => Masses(doc).Select(x => new MassElement(x, null));
+        /// <summary>
+        /// The masses of the document.
+        /// </summary>
+        public static IEnumerable<MassElement> GetMasses(Document doc) =>
+            new FilteredElementCollector(doc).OfCategory(BuiltInCategory.OST_Mass).Select(x => new MassElement(x, null));
 
         /// <summary>
-        /// The masses of the loaded linked models, each with its link instance.
+        /// The masses of the models the document's loaded links place, each with its link instance.
         /// </summary>
         public static IEnumerable<MassElement> GetLinkMasses(Document doc) =>
             McDocument.RevitLinkInstances.Get(doc).Where(x => x.GetLinkDocument() != null)
-                .SelectMany(link => Masses(link.GetLinkDocument()).Select(x => new MassElement(x, link)));
-
-        private static IEnumerable<Element> Masses(Document doc) =>
-            new FilteredElementCollector(doc).OfCategory(BuiltInCategory.OST_Mass).WhereElementIsNotElementType();
+                .SelectMany(x => new FilteredElementCollector(x.GetLinkDocument()).OfCategory(BuiltInCategory.OST_Mass).Select(y => new MassElement(y, x)));
     }
 
     public static class McLevel
     {
+        /// <summary>
+        /// The levels of the document, the lowest first.
+        /// </summary>
         public static IEnumerable<Level> GetSortedLevels_Elevation(Document doc) =>
             new FilteredElementCollector(doc).OfClass(typeof(Level)).Cast<Level>().OrderBy(x => x.Elevation);
     }

@@ -22,9 +22,8 @@ namespace Autodesk.Revit.DB
             new Category { Id = new ElementId((int)categoryId), Name = categoryId.ToString() };
     }
 
-    public class Level : Element
+    public partial class Level : Element
     {
-        public double Elevation => LookupParameter("Elevation")?.AsDouble() ?? 0;
     }
 
     public class SpatialElement : Element
