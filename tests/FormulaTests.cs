@@ -11,7 +11,7 @@ namespace Daltatia.Tests
 {
     /// <summary>
     /// Formulas calculated as the program does (SmartParameter, Calculate) on a small model: level 1 with
-    /// three doors (3, 4, 5) of type 2. The engine keeps its state in statics, so these run in the host's
+    /// three doors (3, 4, 5) of type 2, door 5 in wall 6. The engine keeps its state in statics, so these run in the host's
     /// collection, one at a time.
     /// </summary>
     [Collection("Host UI")]
@@ -20,13 +20,14 @@ namespace Daltatia.Tests
         const string Model = @"{ ""Title"": ""Doors"", ""Elements"": [
             { ""Id"": 1, ""Class"": ""Level"", ""Name"": ""Level 1"" },
             { ""Id"": 2, ""Class"": ""ElementType"", ""Name"": ""Door 900"" },
+            { ""Id"": 6, ""Name"": ""Wall"" },
             { ""Id"": 3, ""Class"": ""FamilyInstance"", ""Category"": ""OST_Doors"", ""Name"": ""Door"", ""Type"": 2, ""Level"": 1,
               ""Parameters"": [ { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""1.5"" },
                                 { ""Name"": ""Mark"", ""StorageType"": ""String"", ""Value"": ""A1"" } ] },
             { ""Id"": 4, ""Class"": ""FamilyInstance"", ""Category"": ""OST_Doors"", ""Name"": ""Door"", ""Type"": 2, ""Level"": 1,
               ""Parameters"": [ { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""2.5"" },
                                 { ""Name"": ""Mark"", ""StorageType"": ""String"", ""Value"": ""B2"" } ] },
-            { ""Id"": 5, ""Class"": ""FamilyInstance"", ""Category"": ""OST_Doors"", ""Name"": ""Door"", ""Type"": 2, ""Level"": 1,
+            { ""Id"": 5, ""Class"": ""FamilyInstance"", ""Category"": ""OST_Doors"", ""Name"": ""Door"", ""Type"": 2, ""Level"": 1, ""Host"": 6,
               ""Parameters"": [ { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""0.5"" },
                                 { ""Name"": ""Mark"", ""StorageType"": ""String"", ""Value"": ""A3"" } ] } ] }";
 
@@ -70,6 +71,7 @@ namespace Daltatia.Tests
         public void ElementStepsNameElementsAndTheirTypes()
         {
             Assert.Equal("B2•A3", Calc("Id(4,5):[Mark]"));
+            Assert.Equal("A3", Calc("NestedElements:[Mark]", 6));
             Assert.Equal("Door 900", Calc("Type"));
             Assert.Equal("3•4•5", Calc("<LevelId>:DependentElements:Type.Contains(900)"));
             Assert.Equal("", Calc("<LevelId>:DependentElements:Type.Contains(1200)"));
@@ -92,6 +94,10 @@ namespace Daltatia.Tests
             Assert.Equal("3•4", Calc("<LevelId>:DependentElements:Where([Width]>=1.5)"));
             Assert.Equal("4", Calc("<LevelId>:DependentElements:Where([Width]>1 & [Mark]!=A1)"));
         }
+
+        [Fact]
+        public void SelectAndOrderByRunTheirFormulaOnEachItem() =>
+            Assert.Equal("B2•A1•A3", Calc("<LevelId>:DependentElements:OrderByDescending([Width]):Select([Mark])"));
 
         [Fact]
         public void IfChoosesItsPartForEachItem() =>
