@@ -87,6 +87,13 @@ namespace Daltatia.Tests
             Assert.Equal("в формуле отсутствует", Calculated("Id(1):<Name"));
         }
 
+        [Fact]
+        public void ExtensionParameterReadsWhatItNamesOfTheElement()
+        {
+            Assert.Equal("Door", Calculated("[*Name*]"));
+            Assert.Equal("OST_Doors", Calculated("[*BuiltInCategory*]"));
+        }
+
         [Theory]
         [InlineData("([{<>}])", true)]
         [InlineData("", true)]
