@@ -11,8 +11,6 @@ namespace Autodesk.Revit.DB
     {
         internal List<GeometryObject> Shapes = new List<GeometryObject>();
 
-        public Location Location { get; internal set; }
-
         /// <summary>The box of the element's shapes and location, in model coordinates; null when it has none.</summary>
         public BoundingBoxXYZ get_BoundingBox(View view)
         {
@@ -44,7 +42,7 @@ namespace Autodesk.Revit.DB
                 element.Location = new LocationCurve { Curve = p.Count == 2 ? Line.CreateBound(p[0], p[1]) : (Curve)Arc.Create(p[0], p[2], p[1]) };
             }
             else if (location != null)
-                element.Location = new LocationPoint { Point = Point(location) };
+                element.Location = new LocationPoint(Point(location));
             foreach (JObject s in json["Solids"] ?? new JArray())
             {
                 var p = s["Loop"].Select(Point).ToList();
@@ -60,18 +58,9 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public abstract class Location
-    {
-    }
-
     public class LocationCurve : Location
     {
         public Curve Curve { get; set; }
-    }
-
-    public class LocationPoint : Location
-    {
-        public XYZ Point { get; internal set; }
     }
 
     public partial class GlobalParameter

@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB
         public Transform Transform { get; }
     }
 
-    public class Options
+    public partial class Options
     {
         public bool IncludeNonVisibleObjects { get; set; }
     }

@@ -1,6 +1,6 @@
 // Stand-in for the host's solids (RevitAPI): a solid is the extrusion of a profile (closed loops, the later
-// ones holes) along a vector, or a union of such; its faces, edges, volume and box are computed from them. A
-// union keeps its parts side by side, so its volume counts twice where they overlap.
+// ones holes) along a vector, or a union of such; its faces (planar, an arc's side as its chords), edges and box
+// are computed from them. A union keeps its parts side by side, so its volume counts twice where they overlap.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +16,7 @@ namespace Autodesk.Revit.DB
 
     public abstract class Face : GeometryObject
     {
+        internal Extrusion Part;
         internal IList<CurveLoop> Loops;
         public double Area { get; internal set; }
         public IList<CurveLoop> GetEdgesAsCurveLoops() => Loops.ToList();
@@ -27,11 +28,6 @@ namespace Autodesk.Revit.DB
         public XYZ FaceNormal { get; internal set; }
     }
 
-    /// <summary>The side of an extrusion along an arc.</summary>
-    public class CylindricalFace : Face
-    {
-    }
-
     public class Edge : GeometryObject
     {
         private readonly Curve curve;
@@ -39,12 +35,22 @@ namespace Autodesk.Revit.DB
         public Curve AsCurve() => curve;
     }
 
-    public class Solid : GeometryObject
+    public partial class Solid : GeometryObject
     {
-        internal List<Extrusion> Parts = new List<Extrusion>();
+        internal List<Extrusion> Parts;
 
-        public double Volume => Parts.Sum(p => p.Volume);
-        public IList<Face> Faces => Parts.SelectMany(p => p.Faces()).ToList();
+        /// <summary>The solid the faces bound, as the extrusions they come from.</summary>
+        public Solid(IEnumerable<Face> faces)
+        {
+            Faces = faces.ToList();
+            Parts = Faces.Select(f => f.Part).Where(p => p != null).Distinct().ToList();
+        }
+
+        internal Solid(IEnumerable<Extrusion> parts) : this(parts.SelectMany(p => p.Faces()))
+        {
+        }
+
+        public IList<Face> Faces { get; }
         public IList<Edge> Edges => Parts.SelectMany(p => p.Edges()).ToList();
 
         /// <summary>The box of the solid; the stand-in gives it in model coordinates.</summary>
@@ -76,7 +82,7 @@ namespace Autodesk.Revit.DB
     {
         /// <summary>The profile (its first loop the outline, the others holes) swept along the direction by the distance.</summary>
         public static Solid CreateExtrusionGeometry(IList<CurveLoop> profileLoops, XYZ extrusionDir, double extrusionDist) =>
-            new Solid { Parts = { new Extrusion { Profile = profileLoops.ToList(), Vector = extrusionDir.Normalize() * extrusionDist } } };
+            new Solid(new[] { new Extrusion { Profile = profileLoops.ToList(), Vector = extrusionDir.Normalize() * extrusionDist } });
     }
 
     public enum BooleanOperationsType { Union }
@@ -84,19 +90,16 @@ namespace Autodesk.Revit.DB
     public static class BooleanOperationsUtils
     {
         public static Solid ExecuteBooleanOperation(Solid solid0, Solid solid1, BooleanOperationsType booleanType) =>
-            new Solid { Parts = solid0.Parts.Concat(solid1.Parts).ToList() };
+            new Solid(solid0.Parts.Concat(solid1.Parts));
     }
 
     public static class SolidUtils
     {
-        public static Solid CreateTransformed(Solid solid, Transform transform) => new Solid
+        public static Solid CreateTransformed(Solid solid, Transform transform) => new Solid(solid.Parts.Select(p => new Extrusion
         {
-            Parts = solid.Parts.Select(p => new Extrusion
-            {
-                Profile = p.Profile.Select(l => CurveLoop.CreateViaTransform(l, transform)).ToList(),
-                Vector = transform.OfVector(p.Vector)
-            }).ToList()
-        };
+            Profile = p.Profile.Select(l => CurveLoop.CreateViaTransform(l, transform)).ToList(),
+            Vector = transform.OfVector(p.Vector)
+        }));
     }
 
     /// <summary>One extrusion: a profile swept along a vector.</summary>
@@ -108,22 +111,18 @@ namespace Autodesk.Revit.DB
         private XYZ Normal => Profile[0].GetPlane().Normal;
         private double Height => Vector.DotProduct(Normal);
         private double Area => Geometry.Area(Profile[0].Points) - Profile.Skip(1).Sum(l => Geometry.Area(l.Points));
-        internal double Volume => Area * Math.Abs(Height);
 
         internal IEnumerable<Face> Faces()
         {
             var up = Normal * Math.Sign(Height);
             var moved = Profile.Select(l => CurveLoop.CreateViaTransform(l, Transform.CreateTranslation(Vector))).ToList();
-            yield return new PlanarFace { Loops = Profile, FaceNormal = -up, Area = Area };
-            yield return new PlanarFace { Loops = moved, FaceNormal = up, Area = Area };
-            foreach (var curve in Profile.SelectMany(l => l))
+            yield return new PlanarFace { Part = this, Loops = Profile, FaceNormal = -up, Area = Area };
+            yield return new PlanarFace { Part = this, Loops = moved, FaceNormal = up, Area = Area };
+            foreach (var s in Profile.SelectMany(l => l).SelectMany(c => Geometry.Segments(c.Tessellate())))
             {
-                XYZ a = curve.GetEndPoint(0), b = curve.GetEndPoint(1);
-                var loop = CurveLoop.Create(new List<Curve> { curve, Line.CreateBound(b, b + Vector), curve.CreateTransformed(Transform.CreateTranslation(Vector)).CreateReversed(), Line.CreateBound(a + Vector, a) });
-                var area = Geometry.Segments(curve.Tessellate()).Sum(s => (s.Item2 - s.Item1).CrossProduct(Vector).GetLength());
-                yield return curve is Line line
-                    ? new PlanarFace { Loops = new[] { loop }, FaceNormal = line.Direction.CrossProduct(Vector).Normalize() * Math.Sign(Height), Area = area }
-                    : (Face)new CylindricalFace { Loops = new[] { loop }, Area = area };
+                XYZ a = s.Item1, b = s.Item2, side = (b - a).CrossProduct(Vector);
+                var loop = CurveLoop.Create(new List<Curve> { Line.CreateBound(a, b), Line.CreateBound(b, b + Vector), Line.CreateBound(b + Vector, a + Vector), Line.CreateBound(a + Vector, a) });
+                yield return new PlanarFace { Part = this, Loops = new[] { loop }, FaceNormal = side.Normalize() * Math.Sign(Height), Area = side.GetLength() };
             }
         }
 
