@@ -1,9 +1,7 @@
 using Autodesk.Revit.DB;
-using Quavevia.UI.AdApp;
 using Daltatia.Parameters;
 using Quavevia.Proc;
 using Quavevia.Revit.DB;
-using Daltatia.Commands.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using Quavevia.UI.AdApp;
 using Quavevia.Proc;
 using Quavevia.Revit.DB;
 using System;

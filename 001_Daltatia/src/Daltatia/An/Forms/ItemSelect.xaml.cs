@@ -5,7 +5,7 @@ namespace Daltatia.An.Forms
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using YojTLqRH7Gtp2L7cCLH;
+    using Quavevia.Proc;
 
 
     /// <summary>
@@ -17,8 +17,8 @@ namespace Daltatia.An.Forms
         /// Static, so every dialog instance shares this list, and Escape in any dialog empties it
         /// for all of them.
         /// </summary>
-        internal static List<ColorSwatch> allItems =
-            new List<ColorSwatch>();
+        internal static List<XCombobox> allItems =
+            new List<XCombobox>();
 
         /// <summary>
         /// Set once a match has been added and cleared after the scan, so an Enter arriving during
@@ -26,7 +26,7 @@ namespace Daltatia.An.Forms
         /// </summary>
         private bool _is_validating;
 
-        internal ItemSelect(List<ColorSwatch> lst_XComboBox, string text_search)
+        internal ItemSelect(List<XCombobox> lst_XComboBox, string text_search)
         {
             InitializeComponent();
         }

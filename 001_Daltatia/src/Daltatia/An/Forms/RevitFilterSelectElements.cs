@@ -1,4 +1,3 @@
-using Quavevia.McApplication.Utilities;
 using Quavevia.Revit.DB;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 #pragma warning disable CS0436
 using Autodesk.Revit.DB;
 using Quavevia.Revit.DB;
-using Daltatia.An.Base;
-using Daltatia.Base;
 using Daltatia.UI;
 using System;
 using System.Collections.Generic;

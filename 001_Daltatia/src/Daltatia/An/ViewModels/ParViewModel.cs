@@ -39,7 +39,7 @@ namespace Daltatia.An.ViewModels
                 // matches every item.
                 View.Filter = new Predicate<object>(emp =>
                 {
-                    return (emp as Daltatia.An.Forms.ParViewModel).Имя.ToLower().Contains((this.textSearch ?? string.Empty).ToLower());
+                    return (emp as Daltatia.An.Forms.ParViewModel).Name.ToLower().Contains((this.textSearch ?? string.Empty).ToLower());
                 });
             }
         }

@@ -12,5 +12,13 @@ namespace Quavevia.Revit.DB
         {
             return new Solid(el.get_Geometry(new Options()).OfType<Solid>().SelectMany(x => x.Faces));
         }
+
+        /// <summary>
+        /// The display text of the element's parameter of that name; null when it has none.
+        /// </summary>
+        public static string GetParameterValue(this Element el, string name)
+        {
+            return el.LookupParameter(name)?.AsValueString();
+        }
     }
 }
