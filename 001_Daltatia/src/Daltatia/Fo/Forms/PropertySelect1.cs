@@ -21,7 +21,7 @@ namespace Daltatia.Fo.Forms
 
 		internal ListView lsNames;
 
-		internal Hyperlink hyperlink;
+		internal TextBlock hyperlink;
 
 		internal TextBox TextBox_2;
 
@@ -32,20 +32,19 @@ namespace Daltatia.Fo.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PropertySelect1(List<XCombobox> lst_XComboBox, object obj)
 		{
-			Utils._lst_XComboBox = lst_XComboBox.GroupBy((XCombobox b) => b.Column).Select((IGrouping<string, XCombobox> b) => b.First()).ToList();
+			Utils._lst_XComboBox = lst_XComboBox.GroupBy((XCombobox b) => b.Name).Select((IGrouping<string, XCombobox> b) => b.First()).ToList();
 			InitializeComponent();
 			if (obj != null)
 			{
 				lsNames.DisplayMemberPath = obj.ToString();
 			}
-			lsNames.ItemsSource = Utils._lst_XComboBox.OrderBy((XCombobox b) => b.EnumId);
-			if (Utils._lst_XComboBox.Any((XCombobox b) => b.BuiltInCategory == "OST_Viewers"))
+			lsNames.ItemsSource = Utils._lst_XComboBox.OrderBy((XCombobox b) => b.BackColorIndex);
+			if (Utils._lst_XComboBox.Any((XCombobox b) => b.Name == "OST_Viewers"))
 			{
-				Hyperlink wizardLink = new Hyperlink(new Run("运行新建共享参数向导"))
-				{
-					Margin = new Thickness(0.0),
-					Padding = new Thickness(0.0, 1.0, 0.0, 1.0)
-				};
+				// A link has no margin or padding of its own; the text block holding it takes them.
+				Hyperlink wizardLink = new Hyperlink(new Run("运行新建共享参数向导"));
+				hyperlink.Margin = new Thickness(0.0);
+				hyperlink.Padding = new Thickness(0.0, 1.0, 0.0, 1.0);
 				wizardLink.Click += OnHyperlinkClick;
 				hyperlink.Inlines.Add(wizardLink);
 			}

@@ -31,7 +31,7 @@ namespace Daltatia.Sp.Forms
 		public PropertySelect2(List<XCombobox> lst_XComboBox, object obj)
 		{
             Utils._lst_XComboBox = (from b in lst_XComboBox
-                                    group b by b.Column into b
+                                    group b by b.Name into b
                                     select b.First()).ToList();
             InitializeComponent();
             if (obj != null)
@@ -39,7 +39,7 @@ namespace Daltatia.Sp.Forms
                 lsNames.DisplayMemberPath = obj.ToString();
             }
             lsNames.ItemsSource = from b in Utils._lst_XComboBox
-                                  orderby b.EnumId
+                                  orderby b.BackColorIndex
                                   select b;
             Button_1.Click += OnButtonClick;
         }

@@ -28,7 +28,7 @@ namespace Daltatia.Sp.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PropertySelect3(List<XCombobox> lst_XComboBox, string Search_Text, string name)
 		{
-			Utils._lst_XComboBox = lst_XComboBox.GroupBy((XCombobox b) => b.Column).Select((IGrouping<string, XCombobox> b) => b.First()).ToList();
+			Utils._lst_XComboBox = lst_XComboBox.GroupBy((XCombobox b) => b.Name).Select((IGrouping<string, XCombobox> b) => b.First()).ToList();
 
 		}
 
