@@ -27,6 +27,13 @@ namespace Daltatia.Tests
             return doc;
         }
 
+        internal static string Calc(Document doc, int id, string formula)
+        {
+            Settings._break_process = false;
+            Calculate.InitializeProcessor();
+            return new SmartParameter(doc.GetElement(new ElementId(id)).ToMc(), formula).GetCalculate().Value;
+        }
+
         static McElement El(Document doc, int id) => doc.GetElement(new ElementId(id)).ToMc();
 
         static object Shape(McElement el, params string[] steps) => Properties.CreateSolidBy(el, steps.ToList());
@@ -46,6 +53,7 @@ namespace Daltatia.Tests
             // A strip 1 wide along the bench's half circle of radius 5: half of a ring between radii 4.5 and 5.5.
             Assert.Equal(5 * Math.PI, ((Solid)Shape(El(doc, 5), "BaseCurve", "ToSolid(1;1)")).Volume, 1);
             Assert.Equal(30, ((Solid)Shape(wall, "BoundingBox", "ToSolid")).Volume, 9);
+            Assert.Equal("20", Calc(doc, 2, "Faces.Top:ToSolid(Normal;2):<Volume>"));
         }
 
         [Fact]

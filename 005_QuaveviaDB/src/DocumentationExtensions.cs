@@ -13,7 +13,8 @@ namespace Quavevia.Revit.DB
         public static string GetSummary(MemberInfo member)
         {
             var type = member as System.Type ?? member.DeclaringType;
-            var file = Path.ChangeExtension(type.Assembly.Location, ".xml");
+            // CodeBase is where the assembly was loaded from, beside its documentation, also when the runtime runs a shadow copy.
+            var file = Path.ChangeExtension(new System.Uri(type.Assembly.CodeBase).LocalPath, ".xml");
             var prefix = member is System.Type ? "T:" : member is MethodBase ? "M:" : member is PropertyInfo ? "P:" : member is FieldInfo ? "F:" : "E:";
             var name = prefix + type.FullName + (member is System.Type ? "" : "." + member.Name);
             var node = XDocument.Load(file).Descendants("member")

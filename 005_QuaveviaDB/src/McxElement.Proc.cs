@@ -44,17 +44,22 @@ namespace Quavevia.Revit.DB
 
         public static string Comments(this Element el) => Value(el, BuiltInParameter.ALL_MODEL_INSTANCE_COMMENTS);
 
-        public static string MarkType(this Element el) => Value(el.GetTypeElement(), BuiltInParameter.ALL_MODEL_TYPE_MARK);
+        public static string MarkType(this Element el) => Value(TypeOf(el), BuiltInParameter.ALL_MODEL_TYPE_MARK);
 
-        public static string CommentsType(this Element el) => Value(el.GetTypeElement(), BuiltInParameter.ALL_MODEL_TYPE_COMMENTS);
+        public static string CommentsType(this Element el) => Value(TypeOf(el), BuiltInParameter.ALL_MODEL_TYPE_COMMENTS);
 
-        public static string DescriptionType(this Element el) => Value(el.GetTypeElement(), BuiltInParameter.ALL_MODEL_DESCRIPTION);
+        public static string DescriptionType(this Element el) => Value(TypeOf(el), BuiltInParameter.ALL_MODEL_DESCRIPTION);
 
-        public static string ModelType(this Element el) => Value(el.GetTypeElement(), BuiltInParameter.ALL_MODEL_MODEL);
+        public static string ModelType(this Element el) => Value(TypeOf(el), BuiltInParameter.ALL_MODEL_MODEL);
 
         public static Element ToElement(this ElementId id) => McDocument.ActiveDocument.GetElement(id);
 
         public static Element ToElement(this ElementId id, Document doc) => doc.GetElement(id);
+
+        /// <summary>
+        /// The element's type; a type is its own.
+        /// </summary>
+        private static Element TypeOf(Element el) => el as ElementType ?? (Element)el.GetTypeElement();
 
         private static string Value(Element el, BuiltInParameter bip) => el?.get_Parameter(bip)?.AsString() ?? "";
     }
