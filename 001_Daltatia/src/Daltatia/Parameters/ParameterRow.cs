@@ -28,42 +28,42 @@ namespace Daltatia.Parameters
 
         public string Name
         {
-            get { return default(string); }
+            get { return name; }
         }
 
         public Brush BackColor
         {
-            get { return default(Brush); }
+            get { return backColor; }
         }
 
         public BuiltInParameter GetBuiltInParameter()
         {
-            return default(BuiltInParameter);
+            return builtInParameter;
         }
 
         public bool IsVisible()
         {
-            return default(bool);
+            return isVisible;
         }
 
         public BuiltInParameterGroup GetParameterGroup()
         {
-            return default(BuiltInParameterGroup);
+            return parameterGroup;
         }
 
         public Parameter Parameter
         {
-            get { return default(Parameter); }
+            get { return parameter; }
         }
 
         public double GetValueDouble()
         {
-            return default(double);
+            return valueDouble;
         }
 
         public int GetSortOrder()
         {
-            return default(int);
+            return sortOrder;
         }
 
         /// <summary>
@@ -71,6 +71,11 @@ namespace Daltatia.Parameters
         /// </summary>
         public ParameterRow(Parameter parameter, bool isVisible, BuiltInParameterGroup group, int sortOrder)
         {
+            this.parameter = parameter;
+            name = parameter.Definition.Name;
+            this.isVisible = isVisible;
+            parameterGroup = group;
+            this.sortOrder = sortOrder;
         }
     }
 }

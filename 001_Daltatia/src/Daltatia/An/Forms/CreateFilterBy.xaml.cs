@@ -37,33 +37,27 @@ namespace Daltatia.An.Forms
             // Offers only string-stored parameters, one per definition name; when a name repeats,
             // the first occurrence wins.
             ColumnComboBox.ItemsSource = ParameterItems
-                .Select(a => a.Элемент)
+                .Select(a => a.Parameter)
                 .OfType<Parameter>()
                 .Where(a => a.StorageType == StorageType.String) 
                 .GroupBy(x => x.Definition.Name)
                 .Select(x => x.First())
-                .Select(x => new ParameterRow()
-                {
-                    Идентификатор = x.Id.IntegerValue,
-                    Имя = x.Definition.Name,
-                    Значение = x.AsValueString(),
-                    Элемент = x
-                })
+                .Select(x => new ParameterRow(x, true, BuiltInParameterGroup.INVALID, 0))
                 .ToList();
 
             ColumnComboBox.SelectedItem = ParameterItems
-                    .Where(a => a.Имя == lsNames.SelectedItem)
+                    .Where(a => a.Name == lsNames.SelectedItem)
                     .FirstOrDefault();
         }
         private void lsNames_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             var byName = ParameterItems
-                    .Where(a => a.Значение == lsNames.SelectedItem)
+                    .Where(a => a.Parameter.AsValueString() == lsNames.SelectedItem)
                     .FirstOrDefault();
             // With no matching row, selects the row whose value is " - "; if that row is absent
             // too, the selection becomes null.
-            if (byName is null) ColumnComboBox.SelectedItem = ColumnComboBox.Items.Cast<ParameterRow>().Where(x => x.Значение == " - ").FirstOrDefault();
-            else ColumnComboBox.SelectedItem = ColumnComboBox.Items.Cast<ParameterRow>().Where(x => x.Идентификатор == byName.Идентификатор).FirstOrDefault();
+            if (byName is null) ColumnComboBox.SelectedItem = ColumnComboBox.Items.Cast<ParameterRow>().Where(x => x.Parameter.AsValueString() == " - ").FirstOrDefault();
+            else ColumnComboBox.SelectedItem = ColumnComboBox.Items.Cast<ParameterRow>().Where(x => x.Name == byName.Name).FirstOrDefault();
         }
 
         private void closeClick(object sender, RoutedEventArgs e)
