@@ -92,7 +92,7 @@ namespace Quavevia.Proc
         }
 
     }
-    public class SmartParameter
+    public partial class SmartParameter
     {
         public int Index { get; set; }
         public bool Forall { get; set; }

@@ -25,11 +25,10 @@ namespace Daltatia.An.Forms
             TextBlock_Parameter.Text = "Параметр";
             this.smartParameter = smartParameter;
             mcElement = smartParameter.McElement;
-            // With no McParameter the formula shows "0" and the result "-". Otherwise the value is
-            // rounded to two decimals, so 3.14159 shows as 3.14, written with the current
-            // culture's decimal separator.
-            FormulaTextBox.Text = smartParameter.McParameter is null ? "0" : smartParameter.McParameter.Script;
-            TextBox_Result.Text = smartParameter.McParameter is null ? "-" : Math.Round(smartParameter.Value, 2).ToString();
+            // With no parameter the formula shows "0" and the result "-". Otherwise the result
+            // shows the parameter's value until the formula is evaluated.
+            FormulaTextBox.Text = smartParameter.parameter is null ? "0" : smartParameter.Formula;
+            TextBox_Result.Text = smartParameter.parameter is null ? "-" : smartParameter.Value;
             Button_Result.Content = smartParameter.AppType.ToString();
             // Passes the buttons' current states back in, so this call leaves them as they are.
             SetButtonsEnabled(Button_p1.IsEnabled, Button_p.IsEnabled, Button_m.IsEnabled);
@@ -82,7 +81,7 @@ namespace Daltatia.An.Forms
         private void Button_Reset_Click(object b, RoutedEventArgs e)
         {
             // Reset stores zero before closing the window.
-            smartParameter.Value = 0;
+            smartParameter.Value = "0";
             Close();
         }
 
@@ -95,7 +94,7 @@ namespace Daltatia.An.Forms
             // throws; the exception is swallowed and the previous result stays on screen.
             try
             {
-                TextBox_Result.Text = new Calculator().ToExecute(smartParameter.Element, FormulaTextBox.Text).ToString();
+                TextBox_Result.Text = new Calculator().ToExecute(smartParameter.McElement.Element, FormulaTextBox.Text).ToString();
             }
             catch { }
             finally { }
