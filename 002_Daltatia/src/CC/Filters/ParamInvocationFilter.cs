@@ -7,8 +7,8 @@ namespace Daltatia.CC.Filters
     internal class ParamInvocationFilter
     {
         /// <summary>
-        /// The handle is not resolved from the number: its one caller is given its own class, the
-        /// class every licensed class of the part validates.
+        /// The number is not resolved: its one caller, ErrorProperty, is given its own class, as
+        /// every other licensed class of the part validates itself.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RuntimeTypeHandle ResolveTypeHandle(int e)
