@@ -43,6 +43,20 @@ namespace Daltatia.Tests
         }
 
         [Fact]
+        public void McHubIdIsCreatedOnceAsASharedParameterOfEveryCategory()
+        {
+            var doc = Doc();
+            var door = doc.GetElement(new ElementId(3));
+
+            HubXElement.McHubIdParameterCreate(true);
+            HubXElement.McHubIdParameterCreate(true);
+            Assert.Equal(McString.GetGuid("McHubId", SpecTypeId.String.Text), doc.GetParametersShared().Single().GuidValue);
+            HubXElement.SetHub(door, "Power", doc.GetElement(new ElementId(2)).ToMc());
+            Assert.Equal("2", HubXElement.GetHub(door, "Power").Hub_Nested.Id);
+            Assert.False(doc.IsModifiable);
+        }
+
+        [Fact]
         public void SmartParametersOfProjectInformationAreTheGlobalParametersOnTheirFiltersFirstElement()
         {
             var doc = Doc();

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace Quavevia.Revit.DB
 {
     /// <summary>
-    /// A shared parameter to create and bind to categories (issue 7 writes Create).
+    /// A shared parameter to create and bind to categories.
     /// </summary>
     public class McParameter
     {
@@ -30,11 +31,42 @@ namespace Quavevia.Revit.DB
         public bool HideWhenNoValue { get; set; }
         public bool VariesAcrossGroups { get; set; }
 
-        public static void Create(List<McParameter> parameters, List<BuiltInCategory> categories, bool useTransaction) => throw new NotImplementedException();
+        /// <summary>
+        /// Adds the parameters to the active document as shared parameters (group "Quavevia" of the shared
+        /// parameter file, each with the GUID of its name and type) bound to the categories.
+        /// </summary>
+        public static void Create(List<McParameter> parameters, List<BuiltInCategory> categories, bool useTransaction)
+        {
+            var doc = McDocument.ActiveDocument;
+            var file = doc.Application.OpenSharedParameterFile();
+            var group = file.Groups.get_Item("Quavevia") ?? file.Groups.Create("Quavevia");
+            var set = new CategorySet();
+            categories.ForEach(x => set.Insert(Autodesk.Revit.DB.Category.GetCategory(doc, x)));
+            using (var t = new Transaction(doc, "McParameter"))
+            {
+                if (useTransaction) t.Start();
+                foreach (var p in parameters)
+                {
+                    var definition = group.Definitions.get_Item(p.Name) ?? group.Definitions.Create(new ExternalDefinitionCreationOptions(p.Name, p.Type)
+                    {
+                        GUID = McString.GetGuid(p.Name, p.Type),
+                        Description = p.Description,
+                        UserModifiable = p.IsModifiable,
+                        HideWhenNoValue = p.HideWhenNoValue
+                    });
+                    doc.ParameterBindings.Insert(definition, p.IsInstance ? (ElementBinding)new InstanceBinding(set) : new TypeBinding(set), p.Group);
+                }
+                if (useTransaction) t.Commit();
+            }
+        }
     }
 
     public static class McxBuiltInCategory
     {
-        public static List<BuiltInCategory> AllowsBoundParametersCategories() => throw new NotImplementedException();
+        /// <summary>
+        /// The categories of the active document that take bound parameters.
+        /// </summary>
+        public static List<BuiltInCategory> AllowsBoundParametersCategories() => Enum.GetValues(typeof(BuiltInCategory)).Cast<BuiltInCategory>()
+            .Where(x => x != BuiltInCategory.INVALID && Category.GetCategory(McDocument.ActiveDocument, x).AllowsBoundParameters).ToList();
     }
 }

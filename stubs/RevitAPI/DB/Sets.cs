@@ -5,5 +5,5 @@ namespace Autodesk.Revit.DB
 {
     public class ElementSet : List<Element> { }
 
-    public class CategorySet : List<Category> { }
+    public partial class CategorySet : List<Category> { }
 }
