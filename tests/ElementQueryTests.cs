@@ -7,6 +7,8 @@ using Xunit;
 
 namespace Daltatia.Tests
 {
+    // Commands run through the host one at a time: loading their assemblies side by side fails now and then.
+    [Collection("Host UI")]
     public class ElementQueryTests
     {
         const string Command = "RevitExternalCommands.ElementQueryCommand";

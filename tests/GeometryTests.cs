@@ -86,6 +86,27 @@ namespace Daltatia.Tests
             Assert.Equal(4, ((List<Face>)Shape(wall, "Faces.Side")).Count);
             Assert.Equal(3, Properties.GetPointBySubFaceType(wall, new XYZ(1, 0, 1), Properties.BySft.Top, 0).Z);
             Assert.Equal(0.5, Properties.GetPointBySubFaceType(wall, new XYZ(1, 0, 1), Properties.BySft.Bottom, 0.5).Z);
+            // Normal extrudes a face outwards: up from the top, down from the bottom.
+            Assert.Equal("4", Calc(doc, 2, "Faces.Top:ToSolid(Normal;1):<GetBoundingBox().Max.Z>"));
+            Assert.Equal("-1", Calc(doc, 2, "Faces.Bottom:ToSolid(Normal;1):<GetBoundingBox().Min.Z>"));
+        }
+
+        [Fact]
+        public void DirectShapeStepsAddGenericModelsOfTheShapeToTheDocument()
+        {
+            var doc = Open("Shapes.json");
+
+            using (var t = new Transaction(doc, "shapes"))
+            {
+                t.Start();
+                Calc(doc, 2, "Solid:ToDirectShape");
+                Calc(doc, 2, "BaseCurve:ToCurveElement");
+                t.Commit();
+            }
+            var added = new FilteredElementCollector(doc).OfType<DirectShape>().Select(x => x.ToMc()).ToList();
+            Assert.Equal(new[] { "OST_GenericModel", "OST_GenericModel" }, added.Select(x => x.Element.Category.Name));
+            Assert.Equal(30, added[0].GetSolid().Volume, 9);
+            Assert.Equal(10, added[1].GetCurves().Single().Length, 9);
         }
 
         [Fact]

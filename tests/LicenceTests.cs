@@ -6,6 +6,8 @@ using Xunit;
 
 namespace Daltatia.Tests
 {
+    // Commands run through the host one at a time: loading their assemblies side by side fails now and then.
+    [Collection("Host UI")]
     public class LicenceTests
     {
         internal static string Manifest(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);

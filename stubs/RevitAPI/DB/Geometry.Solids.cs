@@ -81,8 +81,12 @@ namespace Autodesk.Revit.DB
     public static class GeometryCreationUtilities
     {
         /// <summary>The profile (its first loop the outline, the others holes) swept along the direction by the distance.</summary>
-        public static Solid CreateExtrusionGeometry(IList<CurveLoop> profileLoops, XYZ extrusionDir, double extrusionDist) =>
-            new Solid(new[] { new Extrusion { Profile = profileLoops.ToList(), Vector = extrusionDir.Normalize() * extrusionDist } });
+        public static Solid CreateExtrusionGeometry(IList<CurveLoop> profileLoops, XYZ extrusionDir, double extrusionDist)
+        {
+            if (Math.Abs(extrusionDir.Normalize().DotProduct(profileLoops[0].GetPlane().Normal)) < 1e-9)
+                throw new ArgumentException("The extrusion direction lies in the plane of the profile.");
+            return new Solid(new[] { new Extrusion { Profile = profileLoops.ToList(), Vector = extrusionDir.Normalize() * extrusionDist } });
+        }
     }
 
     public enum BooleanOperationsType { Union }
@@ -112,17 +116,19 @@ namespace Autodesk.Revit.DB
         private double Height => Vector.DotProduct(Normal);
         private double Area => Geometry.Area(Profile[0].Points) - Profile.Skip(1).Sum(l => Geometry.Area(l.Points));
 
+        /// <summary>The faces, each loop anticlockwise about the face's outward normal.</summary>
         internal IEnumerable<Face> Faces()
         {
             var up = Normal * Math.Sign(Height);
+            List<CurveLoop> Flip(IEnumerable<CurveLoop> loops) => loops.Select(l => CurveLoop.Create(l.Reverse().Select(c => c.CreateReversed()).ToList())).ToList();
             var moved = Profile.Select(l => CurveLoop.CreateViaTransform(l, Transform.CreateTranslation(Vector))).ToList();
-            yield return new PlanarFace { Part = this, Loops = Profile, FaceNormal = -up, Area = Area };
-            yield return new PlanarFace { Part = this, Loops = moved, FaceNormal = up, Area = Area };
+            yield return new PlanarFace { Part = this, Loops = Height > 0 ? Flip(Profile) : Profile, FaceNormal = -up, Area = Area };
+            yield return new PlanarFace { Part = this, Loops = Height > 0 ? moved : Flip(moved), FaceNormal = up, Area = Area };
             foreach (var s in Profile.SelectMany(l => l).SelectMany(c => Geometry.Segments(c.Tessellate())))
             {
-                XYZ a = s.Item1, b = s.Item2, side = (b - a).CrossProduct(Vector);
+                XYZ a = Height > 0 ? s.Item1 : s.Item2, b = Height > 0 ? s.Item2 : s.Item1, side = (b - a).CrossProduct(Vector);
                 var loop = CurveLoop.Create(new List<Curve> { Line.CreateBound(a, b), Line.CreateBound(b, b + Vector), Line.CreateBound(b + Vector, a + Vector), Line.CreateBound(a + Vector, a) });
-                yield return new PlanarFace { Part = this, Loops = new[] { loop }, FaceNormal = side.Normalize() * Math.Sign(Height), Area = side.GetLength() };
+                yield return new PlanarFace { Part = this, Loops = new[] { loop }, FaceNormal = side.Normalize(), Area = side.GetLength() };
             }
         }
 
