@@ -71,6 +71,8 @@ namespace Daltatia.Tests
             Assert.True(Properties.IsIntersectBy(new XYZ(5, 0, 1), wall));
             Assert.False(Properties.IsIntersectBy(wall, new XYZ(5, 0, 4)));
             Assert.True(Properties.IsIntersectBy(El(doc, 2).GetBoundingBoxXYZ(), new XYZ(10, 0.5, 3)));
+            Assert.True(Properties.IsIntersectBy(Shape(El(doc, 3), "Faces.Top"), wall));
+            Assert.False(Properties.IsIntersectBy(box, Shape(El(doc, 2), "BaseCurve", "ToCurveLoop(1)")));
         }
 
         [Fact]
