@@ -104,13 +104,11 @@ namespace Autodesk.Revit.DB
                 throw new ArgumentException("The points lie on one line.");
             arc.Center = end0 + (n.CrossProduct(ab) * ac.DotProduct(ac) + ac.CrossProduct(n) * ab.DotProduct(ab)) * (1 / (2 * n.DotProduct(n)));
             arc.Normal = n.Normalize();
-            arc.Radius = end0.DistanceTo(arc.Center);
             return arc;
         }
 
         public XYZ Center { get; private set; }
         public XYZ Normal { get; private set; }
-        public double Radius { get; private set; }
 
         private double Angle
         {
@@ -160,8 +158,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<IntersectionResult> results;
         internal IntersectionResultArray(IEnumerable<IntersectionResult> results) { this.results = results.ToList(); }
-        public int Size => results.Count;
-        public IntersectionResult get_Item(int index) => results[index];
         public IEnumerator<IntersectionResult> GetEnumerator() => results.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

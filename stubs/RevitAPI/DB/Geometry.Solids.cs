@@ -75,7 +75,6 @@ namespace Autodesk.Revit.DB
         private readonly List<Curve> segments;
         internal SolidCurveIntersection(List<Curve> segments) { this.segments = segments; }
         public int SegmentCount => segments.Count;
-        public Curve GetCurveSegment(int index) => segments[index];
     }
 
     public static class GeometryCreationUtilities
