@@ -122,6 +122,39 @@ namespace Daltatia.Tests
             Assert.Equal("4", Calc("<LevelId>:DependentElements:Where([Width]:Math.Pow({x},2)>[Width]:Math.Pow({x},3))"));
 
         [Fact]
+        public void ListWordsTurnTheWholeList()
+        {
+            Assert.Equal("Стена•Окно•Дверь", Calc("Дверь•Окно•Стена:Reverse"));
+            Assert.Equal("0.5", Calc("<LevelId>:DependentElements:[Width]:Min"));
+            Assert.Equal("a•b•c", Calc("a-b•c:Split(-)"));
+        }
+
+        [Fact]
+        public void ItemWordsTurnEachItemWithTheirArguments()
+        {
+            Assert.Equal("2•2", Calc("1.5•2.4:ToInt"));
+            Assert.Equal("2.35•1", Calc("2.345•1:Round(2)"));
+        }
+
+        [Fact]
+        public void ThenByOrdersTheItemsTheOrderByLeavesEqual() =>
+            Assert.Equal("B2•A1•A3", Calc("<LevelId>:DependentElements:OrderBy(<Name>):ThenByDescending([Width]):[Mark]"));
+
+        [Fact]
+        public void ForeachRunsItsStepsOnEachItemAndGoesOnAfterEndForeach() =>
+            Assert.Equal("1•2", Calc("ab•c:Foreach:Split(b):Count:EndForeach:Reverse"));
+
+        [Fact]
+        public void FormatAndCultureInfoFormatTheValue()
+        {
+            Assert.Equal("A1!", Calc("[Mark]:Format({0}!)"));
+            Assert.Equal("1.234,5", Calc(@"1234.5:CultureInfo(de-DE):{0\:N1}"));
+        }
+
+        [Fact]
+        public void HostWordReadsTheHostsPropertyOfThatName() => Assert.Equal("6", Calc("Host", 5));
+
+        [Fact]
         public void FailedStepGivesItsMessageAndTheStep() =>
             Assert.Equal("TryParse double:A1=null:PV:Math.Sqrt({x})", Calc("[Mark]:Math.Sqrt({x})"));
 

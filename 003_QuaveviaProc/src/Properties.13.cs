@@ -29,6 +29,8 @@ namespace Quavevia.Proc
                 result = new List<string> { ValueX };
                 List<string> items = ValueX == "" ? new List<string>() : ToListText(ValueX);
                 TokenProcess token = Calculate.GetTokenEdit(sign).Key;
+                // "Format(pattern)" is the text step "pattern".
+                if (IsSubAtom(sign, SubAtom.Format)) sign = GetArguments(sign, SubAtom.Format);
 
                 if (sign.StartsWith("<var_start "))
                 {
@@ -55,12 +57,23 @@ namespace Quavevia.Proc
                 }
                 else if (IsSubAtom(sign, SubAtom.OrderByDescending) | IsSubAtom(sign, SubAtom.OrderBy))
                 {
-                    bool descending = IsSubAtom(sign, SubAtom.OrderByDescending);
-                    string by = GetArguments(sign, descending ? SubAtom.OrderByDescending : SubAtom.OrderBy);
-                    var keys = items.Select(x => new KeyValuePair<string, string>(x, PostItem(mcelem_this, mcelem, x, by, settings))).ToList();
-                    bool numbers = keys.All(x => IsParseDouble(x.Value, out _));
-                    Func<KeyValuePair<string, string>, IComparable> key = x => numbers ? (IComparable)ParseWin(x.Value) : x.Value;
-                    ValueX = (descending ? keys.OrderByDescending(key) : keys.OrderBy(key)).Select(x => x.Key).JoinList();
+                    // Each key runs on every item; numbers compare as numbers, else as texts. The ThenBy steps
+                    // that follow order the items that the earlier keys leave equal.
+                    Func<string, SubAtom, Func<int, IComparable>> key = (step, by) =>
+                    {
+                        List<string> keys = items.Select(x => PostItem(mcelem_this, mcelem, x, GetArguments(step, by), settings)).ToList();
+                        bool numbers = keys.All(x => IsParseDouble(x, out _));
+                        return n => numbers ? (IComparable)ParseWin(keys[n]) : keys[n];
+                    };
+                    IEnumerable<int> indices = Enumerable.Range(0, items.Count);
+                    IOrderedEnumerable<int> order = IsSubAtom(sign, SubAtom.OrderByDescending) ?
+                        indices.OrderByDescending(key(sign, SubAtom.OrderByDescending)) : indices.OrderBy(key(sign, SubAtom.OrderBy));
+                    while (i + 1 < lst_post.Count && (IsSubAtom(lst_post[i + 1], SubAtom.ThenBy) | IsSubAtom(lst_post[i + 1], SubAtom.ThenByDescending)))
+                    {
+                        string then = lst_post[++i];
+                        order = IsSubAtom(then, SubAtom.ThenBy) ? order.ThenBy(key(then, SubAtom.ThenBy)) : order.ThenByDescending(key(then, SubAtom.ThenByDescending));
+                    }
+                    ValueX = order.Select(n => items[n]).JoinList();
                 }
                 else if (IsSubAtom(sign, SubAtom.If))
                 {
@@ -70,6 +83,24 @@ namespace Quavevia.Proc
                     ValueX = items.Select(x => IsTrue(mcelem_this, mcelem, x, parts[0], settings) ?
                         PostItem(mcelem_this, mcelem, x, parts.Count > 1 ? parts[1] : x, settings) :
                         parts.Count > 2 ? PostItem(mcelem_this, mcelem, x, parts[2], settings) : "").JoinList();
+                }
+                else if (sign == SubAtom.Foreach.ToString())
+                {
+                    // The steps up to EndForeach run on each item by itself.
+                    List<string> steps = lst_post.Skip(i + 1).TakeWhile(x => x != SubAtom.EndForeach.ToString()).ToList();
+                    i += steps.Count + 1;
+                    IsForeachItem = true;
+                    ValueX = items.Select(x =>
+                    {
+                        List<string> item_result = new List<string>();
+                        return PostValue(mcelem_this, x.ToMc().IsValid() ? x.ToMc() : mcelem, x, steps, ref item_result, settings);
+                    }).JoinList();
+                    IsForeachItem = false;
+                }
+                else if (IsSubAtom(sign, SubAtom.CultureInfo))
+                {
+                    // The culture the next format step formats numbers with, e.g. "CultureInfo(de-DE)".
+                    _CultureInfo = GetArguments(sign, SubAtom.CultureInfo);
                 }
                 else if (IsEqualVariable(sign) && (_lst_McElementExtVar.First()._lst_variables_values.ContainsKey(sign) ||
                     _lst_McElementExtVar.First()._lst_functions_values.ContainsKey(sign)))
@@ -85,6 +116,12 @@ namespace Quavevia.Proc
                     ValueX = ToElements(ValueX).SelectMany(x => sign == SubAtomE.NestedElements.ToString() ?
                         new FilteredElementCollector(x.Element.Document).OfType<FamilyInstance>().Where(y => y.Host == x.Element).Select(y => y.Id) :
                         x.Element.GetDependentElements(null)).Select(x => x.ToString()).JoinList();
+                }
+                else if (new[] { SubAtomE.Host, SubAtomE.UniqueId, SubAtomE.Room, SubAtomE.ToRoom, SubAtomE.FromRoom, SubAtomE.Space, SubAtomE.LinkId }
+                    .Any(x => sign == x.ToString()))
+                {
+                    // The host's properties of the same name; LinkId is the link instance that places the element.
+                    ValueX = GetFormulaValue(mcelem_this, ValueX, "<" + (sign == SubAtomE.LinkId.ToString() ? "LinkElement" : sign) + ">", ValueType.Text, result);
                 }
                 else if (IsSolidStep(sign, true))
                 {
@@ -104,6 +141,25 @@ namespace Quavevia.Proc
                     List<object> args = sign.Contains("(") ? XElement.ToListObject(GetSignature(sign).Split(',')) : null;
                     List<object> objs = items.Select(x => method == MsdnMethodName.Sum ? ParseWin(x) : (object)x).ToList();
                     ValueX = ListMethods.Get(objs, sign, args).Select(x => x is double ? ParseRvt((double)x) : XElement.Id(x)).JoinList();
+                }
+                else if (sign == SubAtom.Min.ToString() | sign == SubAtom.Max.ToString())
+                {
+                    List<double> numbers = items.Select(x => ParseWin(x)).ToList();
+                    ValueX = ParseRvt(sign == SubAtom.Min.ToString() ? numbers.Min() : numbers.Max());
+                }
+                else if (sign == SubAtom.Reverse.ToString())
+                {
+                    ValueX = Enumerable.Reverse(items).JoinList();
+                }
+                else if (IsSubAtom(sign, SubAtom.Split))
+                {
+                    // Each item split on the separator: "Split(,)".
+                    ValueX = items.SelectMany(x => x.Split(new[] { GetArguments(sign, SubAtom.Split) }, StringSplitOptions.None)).JoinList();
+                }
+                else if (IsItemWord(sign, out SubAtom word))
+                {
+                    string args = sign.Contains("(") ? GetArguments(sign, word) : "";
+                    ValueX = items.Select(x => GetItemWord(word, x, args)).JoinList();
                 }
                 else if (sign.StartsWith("Math."))
                 {
@@ -224,6 +280,41 @@ namespace Quavevia.Proc
                 case "less=": return compare <= 0;
                 case "great": return compare > 0;
                 default: return compare < 0;
+            }
+        }
+
+        private static readonly SubAtom[] ItemWords = { SubAtom.ToDouble, SubAtom.ToInt, SubAtom.Round, SubAtom.Truncate, SubAtom.TruncateTo,
+            SubAtom.ToString, SubAtom.ToDot, SubAtom.ToComma, SubAtom.ToRvt, SubAtom.ToWin, SubAtom.RegexMatch };
+
+        /// <summary>
+        /// A word that turns each item by itself, bare ("ToInt") or with its arguments ("Round(2)").
+        /// </summary>
+        private static bool IsItemWord(string sign, out SubAtom word)
+        {
+            word = ItemWords.Where(x => sign == x.ToString() || IsSubAtom(sign, x)).DefaultIfEmpty(SubAtom.Invalid).First();
+            return word != SubAtom.Invalid;
+        }
+
+        /// <summary>
+        /// The item turned by the word: a number (ToDouble, ToInt, Round(digits), Truncate, TruncateTo(digits),
+        /// ToString(format)), its decimal separator (ToDot, ToComma, ToRvt the host's, ToWin the culture's),
+        /// or the part of it a pattern matches (RegexMatch(pattern)).
+        /// </summary>
+        private static string GetItemWord(SubAtom word, string x, string args)
+        {
+            switch (word)
+            {
+                case SubAtom.ToDouble: return ParseRvt(ParseWin(x));
+                case SubAtom.ToInt: return Convert.ToInt32(ParseWin(x)).ToString();
+                case SubAtom.Round: return ParseRvt(Math.Round(ParseWin(x), args == "" ? 0 : int.Parse(args)));
+                case SubAtom.Truncate: return ParseRvt(Math.Truncate(ParseWin(x)));
+                case SubAtom.TruncateTo: return ParseRvt(TruncateTo(ParseWin(x), int.Parse(args)));
+                case SubAtom.ToString: return args == "" ? x : ParseWin(x).ToString(args);
+                case SubAtom.ToDot: return x.Replace(",", ".");
+                case SubAtom.ToComma: return x.Replace(".", ",");
+                case SubAtom.ToRvt: return x.ToRvt();
+                case SubAtom.ToWin: return McString.ToWin(x);
+                default: return Regex.Match(x, args).Value;
             }
         }
 

@@ -10,5 +10,9 @@ namespace Autodesk.Revit.DB
         public override bool Equals(object obj) => obj is ElementId other && other.IntegerValue == IntegerValue;
         public override int GetHashCode() => IntegerValue;
         public override string ToString() => IntegerValue.ToString();
+
+        /// <summary>Two ids are equal when they hold the same number, as the host compares them.</summary>
+        public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
+        public static bool operator !=(ElementId a, ElementId b) => !(a == b);
     }
 }
