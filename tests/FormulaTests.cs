@@ -111,7 +111,11 @@ namespace Daltatia.Tests
         }
 
         [Fact]
-        public void UnitStepConvertsFeetToMillimetres() => Assert.Equal("457", Calc(@"[Width:AsDouble]:mm:{0\:F0}"));
+        public void UnitStepConvertsFeetToMillimetres()
+        {
+            Assert.Equal("457", Calc(@"[Width:AsDouble]:mm:{0\:F0}"));
+            Assert.Equal("457", Calc(@"[Width:AsDouble]:ToMm:{0\:F0}"));
+        }
 
         [Fact]
         public void VariablesKeepTheValueAndFunctionsRunOnIt() =>

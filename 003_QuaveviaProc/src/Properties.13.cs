@@ -31,6 +31,8 @@ namespace Quavevia.Proc
                 TokenProcess token = Calculate.GetTokenEdit(sign).Key;
                 // "Format(pattern)" is the text step "pattern".
                 if (IsSubAtom(sign, SubAtom.Format)) sign = GetArguments(sign, SubAtom.Format);
+                // A unit word as the picker gives it, "ToMm", is the unit step "ToMm()".
+                if (sign.StartsWith("To") && MathUnitConvertToParser("." + sign + "()") != "." + sign + "()") sign += "()";
 
                 if (sign.StartsWith("<var_start "))
                 {
