@@ -122,7 +122,8 @@ namespace Quavevia.Proc
                 else if (new[] { SubAtomE.Host, SubAtomE.UniqueId, SubAtomE.Room, SubAtomE.ToRoom, SubAtomE.FromRoom, SubAtomE.Space, SubAtomE.LinkId }
                     .Any(x => sign == x.ToString()))
                 {
-                    // The host's properties of the same name; LinkId is the link instance that places the element.
+                    // The element's property of the same name in the host's API, read as a property path; LinkId is
+                    // the link instance that places the element.
                     ValueX = GetFormulaValue(mcelem_this, ValueX, "<" + (sign == SubAtomE.LinkId.ToString() ? "LinkElement" : sign) + ">", ValueType.Text, result);
                 }
                 else if (IsSolidStep(sign, true))
