@@ -35,8 +35,7 @@ namespace Daltatia.Tests
         {
             var path = Path.GetTempFileName();
             File.WriteAllText(path, json);
-            var doc = new Autodesk.Revit.ApplicationServices.Application().OpenDocumentFile(path);
-            McDocument.UIApplication = new UIApplication(doc.Application) { ActiveUIDocument = new UIDocument(doc) };
+            var doc = GeometryTests.Open(path);
             Settings._break_process = false;
             Calculate.InitializeProcessor();
             return doc;

@@ -21,13 +21,7 @@ namespace Daltatia.Tests
     [Collection("Host UI")]
     public class FormulaTextTests
     {
-        static Element Door()
-        {
-            var app = new Autodesk.Revit.ApplicationServices.Application();
-            var doc = app.OpenDocumentFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Models", "Formulas.json"));
-            McDocument.UIApplication = new UIApplication(app) { ActiveUIDocument = new UIDocument(doc) };
-            return doc.GetElement(new ElementId(1));
-        }
+        static Element Door() => GeometryTests.Open("Formulas.json").GetElement(new ElementId(1));
 
         static string Calculated(string formula) => new SmartParameter(Door().ToMc(), formula).GetCalculate().Value;
 

@@ -19,6 +19,7 @@ namespace Daltatia.Tests
     [Collection("Host UI")]
     public class GeometryTests
     {
+        /// <summary>Opens a model of tests/Models (or at a full path) as the active document.</summary>
         internal static Document Open(string model)
         {
             var app = new Autodesk.Revit.ApplicationServices.Application();

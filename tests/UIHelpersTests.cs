@@ -22,13 +22,7 @@ namespace Daltatia.Tests
     {
         internal static string Model => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Models", "Office.json");
 
-        internal static Document Open()
-        {
-            var app = new Autodesk.Revit.ApplicationServices.Application();
-            var doc = app.OpenDocumentFile(Model);
-            McDocument.UIApplication = new UIApplication(app) { ActiveUIDocument = new UIDocument(doc) };
-            return doc;
-        }
+        internal static Document Open() => GeometryTests.Open(Model);
 
         internal static string Answer(string input, Action action)
         {
