@@ -67,6 +67,13 @@ namespace Daltatia.Tests
         }
 
         [Fact]
+        public void PickersBareWordsRunAsTheirPathAndUnitSteps()
+        {
+            Assert.Equal(new[] { "a1", "A1", "   A1", "X1•B2•X3", Calc("[Width]:m2") }, new[] { "[Mark]:ToLower", "[Mark]:ToLower:ToUpper",
+                "[Mark]:PadLeft(5)", "<LevelId>:DependentElements:[Mark]:Replace(A,X)", "[Width]:M2" }.Select(x => Calc(x)));
+        }
+
+        [Fact]
         public void ElementStepsNameElementsAndTheirTypes()
         {
             Assert.Equal("B2•A3", Calc("Id(4,5):[Mark]"));

@@ -87,8 +87,6 @@ namespace Daltatia.Tests
             Assert.Equal((3d, 1d, 10d), (top.Origin.Z, top.FaceNormal.Z, top.Area));
             Assert.Equal((0d, -1d), (bottom.Origin.Z, bottom.FaceNormal.Z));
             Assert.Equal(4, ((List<Face>)Shape(wall, "Faces.Side")).Count);
-            Assert.Equal(3, Properties.GetPointBySubFaceType(wall, new XYZ(1, 0, 1), Properties.BySft.Top, 0).Z);
-            Assert.Equal(0.5, Properties.GetPointBySubFaceType(wall, new XYZ(1, 0, 1), Properties.BySft.Bottom, 0.5).Z);
             // Normal extrudes a face outwards: up from the top, down from the bottom.
             Assert.Equal("4", Calc(doc, 2, "Faces.Top:ToSolid(Normal;1):<GetBoundingBox().Max.Z>"));
             Assert.Equal("-1", Calc(doc, 2, "Faces.Bottom:ToSolid(Normal;1):<GetBoundingBox().Min.Z>"));
@@ -112,6 +110,25 @@ namespace Daltatia.Tests
             Assert.Equal(10, added[1].GetCurves().Single().Length, 9);
         }
 
+        /// <summary>
+        /// Relations.json: levels at 0, 10 and 20 (20, 21, 22); a wall (2) from x 0 to 10 at height 10 with a door (3) in
+        /// it, a wall across it (4), a wall whose box meets it while its solid stops 0.5 past its end (5), a mass (30)
+        /// over its first half, and a link (40) whose model holds a mass (5) over the rest and a wall (6) across it.
+        /// </summary>
+        [Fact]
+        public void RelationWordsFindTheLevelsMassesAndElementsTheGeometryMeets()
+        {
+            var doc = Open("Relations.json");
+
+            Assert.Equal(new[] { "21", "22", "20" }, new[] { "LevelBy", "LevelBy(Middle;Top;10)", "LevelBy(Start;Bottom;-20)" }.Select(x => Calc(doc, 2, x)));
+            Assert.Equal(new[] { "30", "", "", "40/5" }, new[] { "GetMassBy", "GetMassLinkBy", "GetMassBy(End)", "GetMassLinkBy(End)" }.Select(x => Calc(doc, 2, x)));
+            Assert.Equal(new[] { "4", "4•5", "4", "4•5", "40/6" }, new[] { "GetElementsBy(Walls)", "GetElementsBy(Walls;BoundingBox)",
+                "GetElementsBy(Walls;Curves)", "GetElementsBy(OST_Walls;Curves;1)", "GetLinkElementsBy(Walls)" }.Select(x => Calc(doc, 2, x)));
+            Assert.Equal("2", Calc(doc, 3, "GetElementsBy(Walls)"));
+            Assert.EndsWith(":PV:GetElementsBy(Nothing)", Calc(doc, 2, "GetElementsBy(Nothing)"));
+            Assert.EndsWith(":PV:LevelBy(Nowhere)", Calc(doc, 2, "LevelBy(Nowhere)"));
+        }
+
         [Fact]
         public void OpeningsAreTheDoorAndWindowCategoriesAndAreExcludedById()
         {
@@ -120,7 +137,6 @@ namespace Daltatia.Tests
 
             Assert.Equal(new[] { false, true, false }, els.Select(x => Properties.IsOpening(x.Element)));
             Assert.Equal(new[] { "2", "4" }, Properties.Exclude(els, els.Where(x => Properties.IsOpening(x.Element)).Select(x => x.Element.ToMc()).ToList()).Select(x => x.Id));
-            Assert.Equal(new[] { "2", "3" }, Properties.Exclude(els, El(doc, 4)).Select(x => x.Id));
         }
     }
 }

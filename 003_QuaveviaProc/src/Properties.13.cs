@@ -33,6 +33,9 @@ namespace Quavevia.Proc
                 if (IsSubAtom(sign, SubAtom.Format)) sign = GetArguments(sign, SubAtom.Format);
                 // A unit word as the picker gives it, "ToMm", is the unit step "ToMm()".
                 if (sign.StartsWith("To") && MathUnitConvertToParser("." + sign + "()") != "." + sign + "()") sign += "()";
+                // So are "M2", "M3", "M" ("m2"...) and a string word, "PadLeft(5)" the property path "<PadLeft((Int32)5)>".
+                if (new[] { SubAtom.M2, SubAtom.M3, SubAtom.M }.Any(x => sign == x.ToString())) sign = sign.ToLower();
+                if (StringWords.Any(x => sign == x.ToString() || IsSubAtom(sign, x))) sign = "<" + ToStringPath(sign) + ">";
 
                 if (sign.StartsWith("<var_start "))
                 {
@@ -125,6 +128,44 @@ namespace Quavevia.Proc
                     // The element's property of the same name in the host's API, read as a property path; LinkId is
                     // the link instance that places the element.
                     ValueX = GetFormulaValue(mcelem_this, ValueX, "<" + (sign == SubAtomE.LinkId.ToString() ? "LinkElement" : sign) + ">", ValueType.Text, result);
+                }
+                else if (new[] { SubAtomE.LevelBy, SubAtomE.GetMassBy, SubAtomE.GetMassLinkBy }.Any(x => sign == x.ToString() || IsSubAtom(sign, x)))
+                {
+                    // LevelBy(point;face;shift): the level at or below the element's point (Start, End, Location, Middle
+                    // when left out), set to the height of its face (Side, Top, Bottom) and moved by the shift in feet;
+                    // the lowest level when it is below them all. GetMassBy, GetMassLinkBy: the masses that hold it.
+                    SubAtomE word = (SubAtomE)Enum.Parse(typeof(SubAtomE), sign.Split('(')[0]);
+                    List<string> args = GetWordArguments(sign, word, result, ValueX);
+                    ValueX = ToElements(ValueX).SelectMany(x =>
+                    {
+                        XYZ pt = GetPointBySubFaceType(x, GetPointBy(x, GetWordArgument(args, 0, ByPointType.Middle)),
+                            GetWordArgument(args, 1, BySft.Invalid), args.Count > 2 && args[2] != "" ? ParseWin(args[2]) : 0);
+                        if (word == SubAtomE.LevelBy)
+                            return new[] { (Calculate._Lst_Levels.LastOrDefault(l => l.Elevation <= pt.Z) ?? Calculate._Lst_Levels.First()).Id.ToString() };
+                        return (word == SubAtomE.GetMassBy ? Calculate._Lst_MassElements : Calculate._Lst_MassLinkElements).Where(m => IsIntersectBy(pt, m.GetSolid())).Select(m => m.Id);
+                    }).JoinList();
+                }
+                else if (IsSubAtom(sign, SubAtomE.GetElementsBy) | IsSubAtom(sign, SubAtomE.GetLinkElementsBy))
+                {
+                    // GetElementsBy(category;by;offset): the other elements of the category (of the loaded linked models
+                    // for GetLinkElementsBy) that meet each element, their outlines tested first: by Solid (the default),
+                    // by the element's Curves (lengthened at each end by the offset when one is given) or by BoundingBox.
+                    bool isLink = IsSubAtom(sign, SubAtomE.GetLinkElementsBy);
+                    List<string> args = GetWordArguments(sign, isLink ? SubAtomE.GetLinkElementsBy : SubAtomE.GetElementsBy, result, ValueX);
+                    BuiltInCategory bic = McParse.GetBuiltInCategory(args[0]);
+                    ByTo by = GetWordArgument(args, 1, ByTo.Solid);
+                    if (bic == BuiltInCategory.INVALID || !new[] { ByTo.Solid, ByTo.Curves, ByTo.BoundingBox }.Contains(by))
+                        throw new ArgumentException(string.Format(McLanguage.Get(Resources.UText.Ошибка_аргументов), sign));
+                    List<McElement> els = (isLink ? Calculate._lst_RevitLinkInstance.Where(l => l.GetLinkDocument() != null)
+                        .SelectMany(l => new FilteredElementCollector(l.GetLinkDocument()).OfCategory(bic).WhereElementIsNotElementType().Select(y => y.ToMc(l))) :
+                        new FilteredElementCollector(McDocument.ActiveDocument).OfCategory(bic).WhereElementIsNotElementType().Select(y => y.ToMc())).ToList();
+                    ValueX = ToElements(ValueX).SelectMany(x =>
+                    {
+                        cz curves = new cz { els = Exclude(els, x), offset = args.Count > 2 ? ParseWin(args[2]) : 0 };
+                        if (by == ByTo.Curves) return args.Count > 2 ? curves.GetIdsIntersectingOffsetCurves(x) : curves.GetIdsIntersectingCurves(x);
+                        return curves.els.Where(t => IsGetElementsByOutlineIntersect(t.ToOutline(), x.ToOutline(), true) &&
+                            (by == ByTo.BoundingBox || IsIntersectBy(t.GetSolid(), x.GetSolid()))).Select(t => t.Id);
+                    }).JoinList();
                 }
                 else if (IsSolidStep(sign, true))
                 {
@@ -319,6 +360,40 @@ namespace Quavevia.Proc
                 case SubAtom.ToWin: return McString.ToWin(x);
                 default: return Regex.Match(x, args).Value;
             }
+        }
+
+        /// <summary>
+        /// A relation word's arguments, separated by ';' ("" when it has none).
+        /// </summary>
+        private static List<string> GetWordArguments(string sign, SubAtomE word, List<string> result, string ValueX)
+        {
+            return (sign.Contains("(") ? GetSignature(sign, word, result, ValueX) : "").Split(';').ToList();
+        }
+
+        /// <summary>
+        /// The argument at n named as a member of T, or none when it is left out; a name T lacks is an error.
+        /// </summary>
+        private static T GetWordArgument<T>(List<string> args, int n, T none)
+        {
+            return args.Count > n && args[n] != "" ? (T)Enum.Parse(typeof(T), args[n]) : none;
+        }
+
+        private static readonly SubAtom[] StringWords = { SubAtom.ToUpper, SubAtom.ToLower, SubAtom.Trim, SubAtom.TrimStart, SubAtom.TrimEnd,
+            SubAtom.PadLeft, SubAtom.PadRight, SubAtom.Substring, SubAtom.Replace, SubAtom.StartsWith, SubAtom.EndsWith,
+            SubAtom.IsNullOrEmpty, SubAtom.IsNullOrWhiteSpace, SubAtom.LastIndexOf };
+
+        /// <summary>
+        /// The string method a word names, as a property path writes it: a number where the method takes an Int32
+        /// is cast to it, "Substring(1)" gives "Substring((Int32)1)".
+        /// </summary>
+        private static string ToStringPath(string sign)
+        {
+            string name = sign.Split('(')[0];
+            string[] args = sign.Contains("(") ? GetArguments(sign, (SubAtom)Enum.Parse(typeof(SubAtom), name)).Split(',') : new string[0];
+            List<System.Reflection.ParameterInfo[]> methods = typeof(string).GetMethods().Where(x => x.Name == name)
+                .Select(x => x.GetParameters()).Where(x => x.Length == args.Length).ToList();
+            return name + "(" + string.Join(",", args.Select((x, n) => int.TryParse(x, out _) &&
+                methods.Any(m => m[n].ParameterType == typeof(int)) ? "(Int32)" + x : x)) + ")";
         }
 
         /// <summary>

@@ -18,5 +18,6 @@ namespace Autodesk.Revit.DB
         OST_RoofOpening,
         OST_ShaftOpening,
         OST_Mass,
+        OST_Walls,
     }
 }
