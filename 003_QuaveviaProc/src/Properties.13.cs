@@ -35,7 +35,7 @@ namespace Quavevia.Proc
                 if (sign.StartsWith("To") && MathUnitConvertToParser("." + sign + "()") != "." + sign + "()") sign += "()";
                 // So are "M2", "M3", "M" ("m2"...) and a string word, "PadLeft(5)" the property path "<PadLeft((Int32)5)>".
                 if (new[] { SubAtom.M2, SubAtom.M3, SubAtom.M }.Any(x => sign == x.ToString())) sign = sign.ToLower();
-                if (StringWords.Any(x => sign == x.ToString() || IsSubAtom(sign, x))) sign = "<" + ToStringPath(sign) + ">";
+                if (StringWords.Any(x => IsWord(sign, x))) sign = "<" + ToStringPath(sign) + ">";
 
                 if (sign.StartsWith("<var_start "))
                 {
@@ -129,7 +129,7 @@ namespace Quavevia.Proc
                     // the link instance that places the element.
                     ValueX = GetFormulaValue(mcelem_this, ValueX, "<" + (sign == SubAtomE.LinkId.ToString() ? "LinkElement" : sign) + ">", ValueType.Text, result);
                 }
-                else if (new[] { SubAtomE.LevelBy, SubAtomE.GetMassBy, SubAtomE.GetMassLinkBy }.Any(x => sign == x.ToString() || IsSubAtom(sign, x)))
+                else if (new[] { SubAtomE.LevelBy, SubAtomE.GetMassBy, SubAtomE.GetMassLinkBy }.Any(x => IsWord(sign, x)))
                 {
                     // LevelBy(point;face;shift): the level at or below the element's point (Start, End, Location, Middle
                     // when left out), set to the height of its face (Side, Top, Bottom) and moved by the shift in feet;
@@ -161,9 +161,13 @@ namespace Quavevia.Proc
                         new FilteredElementCollector(McDocument.ActiveDocument).OfCategory(bic).WhereElementIsNotElementType().Select(y => y.ToMc())).ToList();
                     ValueX = ToElements(ValueX).SelectMany(x =>
                     {
-                        cz curves = new cz { els = Exclude(els, x), offset = args.Count > 2 ? ParseWin(args[2]) : 0 };
-                        if (by == ByTo.Curves) return args.Count > 2 ? curves.GetIdsIntersectingOffsetCurves(x) : curves.GetIdsIntersectingCurves(x);
-                        return curves.els.Where(t => IsGetElementsByOutlineIntersect(t.ToOutline(), x.ToOutline(), true) &&
+                        List<McElement> others = Exclude(els, x);
+                        if (by == ByTo.Curves)
+                        {
+                            cz curves = new cz { els = others, offset = args.Count > 2 ? ParseWin(args[2]) : 0 };
+                            return args.Count > 2 ? curves.GetIdsIntersectingOffsetCurves(x) : curves.GetIdsIntersectingCurves(x);
+                        }
+                        return others.Where(t => IsGetElementsByOutlineIntersect(t.ToOutline(), x.ToOutline(), true) &&
                             (by == ByTo.BoundingBox || IsIntersectBy(t.GetSolid(), x.GetSolid()))).Select(t => t.Id);
                     }).JoinList();
                 }
@@ -261,6 +265,14 @@ namespace Quavevia.Proc
         }
 
         /// <summary>
+        /// The word bare ("ToInt") or with its arguments ("Round(2)").
+        /// </summary>
+        private static bool IsWord(string sign, Enum word)
+        {
+            return sign == word.ToString() || IsSubAtom(sign, word);
+        }
+
+        /// <summary>
         /// The text inside "Type(...)", brackets nested in it kept.
         /// </summary>
         private static string GetArguments(string sign, Enum type)
@@ -331,11 +343,11 @@ namespace Quavevia.Proc
             SubAtom.ToString, SubAtom.ToDot, SubAtom.ToComma, SubAtom.ToRvt, SubAtom.ToWin, SubAtom.RegexMatch };
 
         /// <summary>
-        /// A word that turns each item by itself, bare ("ToInt") or with its arguments ("Round(2)").
+        /// A word that turns each item by itself.
         /// </summary>
         private static bool IsItemWord(string sign, out SubAtom word)
         {
-            word = ItemWords.Where(x => sign == x.ToString() || IsSubAtom(sign, x)).DefaultIfEmpty(SubAtom.Invalid).First();
+            word = ItemWords.Where(x => IsWord(sign, x)).DefaultIfEmpty(SubAtom.Invalid).First();
             return word != SubAtom.Invalid;
         }
 
