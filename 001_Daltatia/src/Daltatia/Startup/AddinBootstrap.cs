@@ -326,7 +326,7 @@ namespace Daltatia.Startup
             AssemblyDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // The cast is needed because the directory fields are typed object. The images path is
             // a subfolder of the folder holding this assembly.
-            ImagesDirectory = Path.Combine((string)AssemblyDirectory, "Dependent");
+            ImagesDirectory = Path.Combine((string)AssemblyDirectory, ImagesFolderName);
             ManifestPath = ResolveFilePath(AssemblyDirectory, "Localization");
             // Concat adds no separator, so the version number is joined straight onto the last
             // word of the prefix.

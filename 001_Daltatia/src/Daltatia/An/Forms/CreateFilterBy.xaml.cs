@@ -33,7 +33,10 @@ namespace Daltatia.An.Forms
                 .GroupBy(x => x.Element.GetParameterValue("Имя типоразмера"))
                 .Select(x => x.First())
                 .ToList();
-            ParameterItems = new List<ParameterRow>();
+            ParameterItems = lst_mcelem
+                .SelectMany(x => x.Element.GetOrderedParameters())
+                .Select(x => new ParameterRow(x, true, BuiltInParameterGroup.INVALID, 0))
+                .ToList();
             // Offers only string-stored parameters, one per definition name; when a name repeats,
             // the first occurrence wins.
             ColumnComboBox.ItemsSource = ParameterItems

@@ -121,18 +121,17 @@ namespace Daltatia.An.Forms
                     //Если мы что-то выбрали
                     if (TextBox_Result.Text != " ")
                     {
-                        var type = Type.GetType(TextBox_Result.Text);
+                        // The parameter takes the edited formula and its result.
+                        smartParameter.Formula = FormulaTextBox.Text;
+                        smartParameter.Value = TextBox_Result.Text;
 
                         // In Formular run mode the parameter takes the Formular program before the
-                        // window may close.
+                        // window closes.
                         if (McProgram.RunType == RunType.Formular) smartParameter.McProgram = McProgram.Formular;
 
                         try
                         {
-                            if (type != null)
-                            {
-                                Close();
-                            }
+                            Close();
                         }
                         catch (Exception)
                         {
