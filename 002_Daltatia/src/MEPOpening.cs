@@ -6,7 +6,7 @@ using Daltatia.Instances;
 
 public class MEPOpening
 {
-    private readonly List<McElement> _Elements;
+    private readonly List<McElement> _Elements = new List<McElement>();
     private readonly Element _Opening;
     private readonly Solid _Solid;
     /// <summary>

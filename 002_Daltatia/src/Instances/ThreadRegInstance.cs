@@ -25,6 +25,8 @@ namespace Daltatia.Instances
 
 		public ThreadRegInstance(BuiltInCategory e, BuiltInCategory o)
 		{
+			m_Printer = e;
+			m_Utils = o;
 		}
 	}
 }
