@@ -234,6 +234,19 @@ namespace Daltatia.Tests
         }
 
         [Fact]
+        public void AFaceThatIsNotPlanarGivesNoFace()
+        {
+            HostUI.Open();
+            Face face = null;
+            // The Box is placed through its geometry instance; the stand-in's pick reaches no planar face,
+            // as on a curved face.
+            HostUI.Answer("13\n", () => face = Selection.PickFace("Pick"));
+
+            Assert.Null(face);
+            Assert.Equal("Box", Selection._PickFaceElement.Name);
+        }
+
+        [Fact]
         public void TheActiveSelectionHoldsLinkedElementsAndIsIsolatedInTheView()
         {
             var doc = HostUI.Open();

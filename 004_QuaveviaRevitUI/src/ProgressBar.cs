@@ -54,7 +54,8 @@ namespace Quavevia.Revit.UI
         {
             try
             {
-               return McPB.use.IsVisible;
+               // The window lives on its own thread, so it is asked there.
+               return McPB.use.Dispatcher.Invoke(() => McPB.use.IsVisible);
                 
             }
             catch { }

@@ -104,14 +104,19 @@ namespace Quavevia.Revit.UI
         /// </summary>
         private static BitmapSource ConvertBitmapToBitmapSource(System.Drawing.Bitmap bmp)
         {
+            IntPtr hBitmap = bmp.GetHbitmap();
             BitmapSource bitmapSoure =
           System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-            bmp.GetHbitmap(),
+            hBitmap,
             IntPtr.Zero,
             System.Windows.Int32Rect.Empty,
             BitmapSizeOptions.FromEmptyOptions());
+            // The copy is made; the GDI handle is freed.
+            DeleteObject(hBitmap);
             return bitmapSoure;
         }
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         public static PushButtonData AddPushButtonData(string Pulldown, string text, string classname, McBitmapItem img, String ToolTip, string AvailabilityClassName, string AssemblyName)
         {
             PushButtonData pushb = new PushButtonData(Pulldown, text, AssemblyName, classname);

@@ -274,7 +274,7 @@ namespace Quavevia.Revit.UI
 					// A picked face of a family instance is in family coordinates. It is turned
 					// into a solid, transformed, and the matching face is taken from the result so
 					// that the returned face is in model coordinates.
-					if (null != trans && el1 is DB.FamilyInstance)
+					if (null != trans && el1 is DB.FamilyInstance && null != face)
 					{
 						// Builds a solid from the face with thickness McxConverter.ToFt(1), so the
 						// face can be moved with McxSolid.Transform.
@@ -282,9 +282,10 @@ namespace Quavevia.Revit.UI
 
 						var lst = Quavevia.Revit.DB.McxSolid.GetFaces(Quavevia.Revit.DB.McxSolid.Transform(sld, trans));
 
-						// The matching face is found by area. Equals is exact, so any rounding in
-						// the transform makes this fail and fall back to the first face.
-						DB.Face ff = lst.Where(x => x.Area.Equals(face.Area)).FirstOrDefault();
+						// The matching face is the slab's face whose normal is the picked face's
+						// normal in model coordinates (its outer face, McxConverter.ToFt(1) off the
+						// picked face); the slab's other face of the same area faces the other way.
+						DB.Face ff = lst.OfType<DB.PlanarFace>().Where(x => x.FaceNormal.IsAlmostEqualTo(trans.OfVector(face.FaceNormal))).FirstOrDefault();
 
 						if (null == ff)
 						{
@@ -297,9 +298,9 @@ namespace Quavevia.Revit.UI
 					}
 					else
 					{
-						// Non-family elements, or family instances without a GeometryInstance,
-						// return the face as given by the reference. This is null when the face is
-						// not planar.
+						// Non-family elements, family instances without a GeometryInstance, and
+						// non-planar faces return the face as given by the reference. This is null
+						// when the face is not planar.
 						return face;
 					}
 				}
@@ -1512,7 +1513,7 @@ namespace Quavevia.Revit.UI
 			{
 				// BuiltInCategory values are the integer ids of their categories, so the enum cast
 				// compares directly with Category.Id.IntegerValue.
-				if (e.Category.Id.IntegerValue == cat0)
+				if (e.Category != null && e.Category.Id.IntegerValue == cat0)
 				{
 					return true;
 				}

@@ -30,10 +30,9 @@ namespace Quavevia.Revit.UI.NotificationWindow
             // passes this check, and Clipboard.SetText throws on null.
             if (copyClipboard != "")
             {
-                // This field is shared by every failure notice. A later call overwrites it, so
-                // clicking an earlier notice still on screen copies the newest text.
-                error_text = copyClipboard;
-                popup.Click += Popup_Error_Click;
+                // This field is shared by every failure notice; the clicked notice puts its own
+                // text there first, so an earlier notice still on screen copies its own text.
+                popup.Click += (s, e) => { error_text = copyClipboard; Popup_Error_Click(s, e); };
             }
             popup.BodyColor = Color.FromArgb(191, 97, 97);//ошибка
 
@@ -56,7 +55,7 @@ namespace Quavevia.Revit.UI.NotificationWindow
         }
 
         /// <summary>
-        /// Read when the click happens, not captured per popup.
+        /// Set by the clicked notice just before it is read.
         /// </summary>
         static string error_text = "";
         private static void Popup_Error_Click(object sender, EventArgs e)
@@ -79,10 +78,8 @@ namespace Quavevia.Revit.UI.NotificationWindow
 
             if (copyClipboard != "")
             {
-                // Same sharing rule as error_text: the newest warning text applies to every
-                // warning notice.
-                warning_text = copyClipboard;
-                popup.Click += Popup_Warning_Click;
+                // Same rule as error_text: the clicked warning notice copies its own text.
+                popup.Click += (s, e) => { warning_text = copyClipboard; Popup_Warning_Click(s, e); };
             }
             popup.BodyColor = Color.FromArgb(224, 218, 173);//предупреждение
 
@@ -125,9 +122,8 @@ namespace Quavevia.Revit.UI.NotificationWindow
 
             if (copyClipboard != "")
             {
-                // Same sharing rule for success notices.
-                succeeded_text = copyClipboard;
-                popup.Click += Popup_Succeeded_Click;
+                // Same rule for success notices.
+                popup.Click += (s, e) => { succeeded_text = copyClipboard; Popup_Succeeded_Click(s, e); };
             }
             popup.BodyColor = Color.FromArgb(108, 168, 102);//успех
 

@@ -29,7 +29,8 @@ namespace Autodesk.Revit.DB
     {
         /// <summary>
         /// "Location": a point [x, y, z], or a curve through two points (a line) or three (an arc over the middle one);
-        /// "Solids": loops of points, each extruded along its normal by its "Height", "Void": true for a void form.
+        /// "Solids": loops of points, each extruded along its normal by its "Height", "Void": true for a void form;
+        /// "Transform": the shift [x, y, z] that places a family instance's family geometry, as its geometry instance.
         /// A global parameter's "Value" and a shared parameter's "Guid".
         /// </summary>
         static void ReadGeometry(Element element, JObject json)
@@ -51,6 +52,8 @@ namespace Autodesk.Revit.DB
                 solid.Visibility = (bool?)s["Void"] == true ? Visibility.Invisible : Visibility.Visible;
                 element.Shapes.Add(solid);
             }
+            if (json["Transform"] != null)
+                element.Shapes.Add(new GeometryInstance(Transform.CreateTranslation(Point(json["Transform"]))));
             if (element is GlobalParameter gp && json["Value"] != null)
                 gp.SetValue(new StringParameterValue((string)json["Value"]));
             if (element is SharedParameterElement shared)
