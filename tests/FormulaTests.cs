@@ -51,7 +51,19 @@ namespace Daltatia.Tests
         public void ParameterStepReadsTheElementsParameter() => Assert.Equal("A1", Calc("[Mark]"));
 
         [Fact]
-        public void PropertyStepReadsThePropertyPath() => Assert.Equal("Level 1", Calc("<LevelId.Name>"));
+        public void PropertyStepReadsThePropertyPath()
+        {
+            Assert.Equal("Level 1", Calc("<LevelId.Name>"));
+            Assert.Equal("w=Door", Calc("w=<Name>"));
+            Assert.Equal("xDoor and 3", Calc("x<Name> and <Id>"));
+        }
+
+        [Fact]
+        public void MethodStepsOfAPathTakeTheirTypedArguments()
+        {
+            Assert.Equal(" Door", Calc("<Name.Sort().PadLeft((Int32)5)>"));
+            Assert.Equal("aDoorb", Calc("<Name.Join((‹String›)a•b)>"));
+        }
 
         [Fact]
         public void ListStepsGoOverTheLevelsElements() => Assert.Equal("4.5", Calc("<LevelId>:DependentElements:[Width]:Sum"));

@@ -110,6 +110,20 @@ namespace Daltatia.Tests
         }
 
         [Fact]
+        public void AngleClausesAreFoundOneByOneWithTheirParentheses()
+        {
+            Assert.Equal(new[] { "<a>", "<b(1)>" }, Properties.GetBrackets2("<a>x<b(1)>"));
+            Assert.Equal(new[] { "<a<b>c>" }, Properties.GetBrackets2("x<a<b>c>y"));
+        }
+
+        [Fact]
+        public void IdPrefixIsCutFromADottedPath()
+        {
+            Assert.Equal("Name", Properties.GetSignatureByDot("Id.Name", Properties.SubAtomE.Id));
+            Assert.Equal("Level.Name", Properties.GetSignatureByDot("Level.Name", Properties.SubAtomE.Invalid));
+        }
+
+        [Fact]
         public void ListOperationsApplyToTheListWithTheirArguments()
         {
             var list = ListMethods.Get(Items("Door", "Window", "Wall"), "Add(Stair)", Items("Stair"));

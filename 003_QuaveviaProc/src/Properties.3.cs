@@ -201,9 +201,11 @@ namespace Quavevia.Proc
                     {
                         try
                         {
-                            // A step name that starts with "((" is a cast, not a list method.
+                            // A step name that starts with "((" is a cast, not a list method, so
+                            // it is read as None whatever the step before it was.
                             // Enum.Parse is case-sensitive and throws for names not in
                             // MsdnMethodName, which is read as None.
+                            method_extension = MsdnMethodName.None;
                             if (!prop_item.Contains("(("))
                                 method_extension = (MsdnMethodName)Enum.Parse(typeof(MsdnMethodName), prop_item.Split('(')[0]);
                         }

@@ -450,13 +450,13 @@ namespace Quavevia.Proc
                             {
                                 object colltype = Activator.CreateInstance(typeof(List<>).MakeGenericType(new Type[] { typesingle }));
                                 dynamic objectColl = Convert.ChangeType(colltype, colltype.GetType());
-                                // Items are added as their raw strings, and an item the list
-                                // rejects is dropped without error.
+                                // Items are converted from their text to the element type, and an
+                                // item that does not convert is dropped without error.
                                 McxMath.ToListText(unic).ForEach(x =>
                                 {
                                     try
                                     {
-                                        objectColl.Add(x);
+                                        objectColl.Add((dynamic)TypeDescriptor.GetConverter(typesingle).ConvertFromInvariantString(x));
                                     }
                                     catch { }
                                 });
@@ -527,9 +527,8 @@ namespace Quavevia.Proc
         }
 
         /// <summary>
-        /// Resolves a signature type name, where "‹X›" means a list of X. For the short names, e.g.
-        /// "‹Double›", both the result and typesingle are List&lt;double&gt;. For other names,
-        /// typesingle is the element type and the result is List of that type.
+        /// Resolves a signature type name, where "‹X›" means a list of X. For a list, typesingle is
+        /// the element type, e.g. double for "‹Double›", and the result is List of that type.
         /// </summary>
         private static Type GetTypeBy(string type, out Type typesingle)
         {
@@ -542,19 +541,19 @@ namespace Quavevia.Proc
                 type = type.Split("‹")[1].Split("›")[0];
 
                 SSTYPE = true;
-                if (type == "int") { typesingle = typeof(List<int>); }
-                if (type == "Int16") { typesingle = typeof(List<short>); }
-                if (type == "Int32") { typesingle = typeof(List<Int32>); }
-                if (type == "string") { typesingle = typeof(List<string>); }
-                if (type == "bool") { typesingle = typeof(List<bool>); }
-                if (type == "Boolean") { typesingle = typeof(List<bool>); }
-                if (type == "String") { typesingle = typeof(List<string>); }
-                if (type == "Double") { typesingle = typeof(List<double>); }
-                if (type == "double") { typesingle = typeof(List<double>); }
-                if (type == "Id") { typesingle = typeof(List<ElementId>); }
-                if (type == "id") { typesingle = typeof(List<ElementId>); }
-                if (type == "XYZ") { typesingle = typeof(List<XYZ>); }
-                if (typesingle != null) { return typesingle; }
+                if (type == "int") { typesingle = typeof(int); }
+                if (type == "Int16") { typesingle = typeof(short); }
+                if (type == "Int32") { typesingle = typeof(Int32); }
+                if (type == "string") { typesingle = typeof(string); }
+                if (type == "bool") { typesingle = typeof(bool); }
+                if (type == "Boolean") { typesingle = typeof(bool); }
+                if (type == "String") { typesingle = typeof(string); }
+                if (type == "Double") { typesingle = typeof(double); }
+                if (type == "double") { typesingle = typeof(double); }
+                if (type == "Id") { typesingle = typeof(ElementId); }
+                if (type == "id") { typesingle = typeof(ElementId); }
+                if (type == "XYZ") { typesingle = typeof(XYZ); }
+                if (typesingle != null) { return typeof(List<>).MakeGenericType(typesingle); }
             }
             #endregion
 

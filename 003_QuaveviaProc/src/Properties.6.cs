@@ -54,7 +54,7 @@ namespace Quavevia.Proc
             return
             from t in extensionsAssembly.GetTypes()
             where !t.IsGenericType && !t.IsNested
-            from m in t.GetMethods(BindingFlags.Public)
+            from m in t.GetMethods(BindingFlags.Static | BindingFlags.Public)
             let p = new { t, m }
             where p.m.IsDefined(typeof(ExtensionAttribute), false)
             where p.m.GetParameters()[0].ParameterType == type
@@ -155,10 +155,10 @@ namespace Quavevia.Proc
                 return null;
             else if (Mw.Count() == 1)
                 return Mw.First();
-            else if (Mw.Where(m => m.GetParameters().Count() == types.Length && m.GetParameters()[0].ParameterType == type).Count() == 1)
-                return Mw.Where(m => m.GetParameters().Count() == types.Length && m.GetParameters()[0].ParameterType == type).First();
-            else if (Mw.Where(m => m.GetParameters().Count() == types.Length && (m.GetParameters()[0].ParameterType == type.BaseType)).Count() == 1)
-                return Mw.Where(m => m.GetParameters().Count() == types.Length && (m.GetParameters()[0].ParameterType == type.BaseType)).First();
+            else if (Mw.Where(m => m.GetParameters().Count() == types.Length && m.GetParameters().FirstOrDefault()?.ParameterType == type).Count() == 1)
+                return Mw.Where(m => m.GetParameters().Count() == types.Length && m.GetParameters().FirstOrDefault()?.ParameterType == type).First();
+            else if (Mw.Where(m => m.GetParameters().Count() == types.Length && (m.GetParameters().FirstOrDefault()?.ParameterType == type.BaseType)).Count() == 1)
+                return Mw.Where(m => m.GetParameters().Count() == types.Length && (m.GetParameters().FirstOrDefault()?.ParameterType == type.BaseType)).First();
             else if (Mw.Where(m => m.GetParameters().Count() == types.Length).Count() == 1)
                 return Mw.Where(m => (m.GetParameters().Count() == types.Length)).First();
             else

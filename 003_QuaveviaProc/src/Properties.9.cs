@@ -269,7 +269,7 @@ namespace Quavevia.Proc
                     {
                         foreach (string text_brackets in lst_brackets)
                         {
-                            valx = valx.Replace(text_brackets, text_brackets.Replace("<", "‹").Replace(">", "›"));
+                            valx = valx.Replace(text_brackets, "<" + text_brackets.Substring(1, text_brackets.Length - 2).Replace("<", "‹").Replace(">", "›") + ">");
 
                         }
 
@@ -765,7 +765,7 @@ namespace Quavevia.Proc
         }
         internal static string GetSignatureByDot(string str, SubAtomE type)
         {
-            if (str.Contains(".") & type == SubAtomE.Invalid)
+            if (str.Contains(".") & type == SubAtomE.Id)
             {
                 if (IsSignature(str))
                 {

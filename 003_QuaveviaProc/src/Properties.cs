@@ -302,7 +302,7 @@ namespace Quavevia.Proc
 
         internal static List<string> GetBrackets2(string sign)
         {
-            string pattern = "\\<([^()]+|(?<Level>\\<)|(?<-Level>\\>))+(?(Level)(?!))\\>";
+            string pattern = "\\<([^<>]+|(?<Level>\\<)|(?<-Level>\\>))+(?(Level)(?!))\\>";
             List<string> result;
             try
             {
