@@ -216,9 +216,10 @@ namespace Daltatia.Tests
         }
 
         [Fact]
-        public void SetCalculateMarksAValueItCannotWriteAndClearsAnEmptyText()
+        public void SetCalculateMarksAValueItCannotWriteClearsAnEmptyTextAndSkipsAParameterWithoutFormula()
         {
             var doc = Open(@"{ ""Title"": ""Smart"", ""Elements"": [ { ""Id"": 3, ""Name"": ""Door"", ""Parameters"": [
+              { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""1"" },
               { ""Name"": ""Depth"", ""StorageType"": ""Double"", ""Value"": ""1"" },
               { ""Name"": ""&Depth"", ""StorageType"": ""String"", ""Value"": ""[Nope]"" },
               { ""Name"": ""Note"", ""StorageType"": ""String"", ""Value"": ""old"" },
@@ -232,6 +233,7 @@ namespace Daltatia.Tests
             Assert.Equal(-10000000, door.LookupParameter("Depth").AsDouble());
             Assert.Equal("", door.LookupParameter("Note").AsString());
             Assert.Equal("old", door.LookupParameter("Mark").AsString());
+            Assert.False(new SmartParameter(door.ToMc(), door.LookupParameter("Width")).SetCalculate());
         }
 
         [Fact]

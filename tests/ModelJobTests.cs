@@ -66,14 +66,14 @@ namespace Daltatia.Tests
         }
 
         [Fact]
-        public void FilterNamesMatchWithOrWithoutTheirPrefixAsEachCallReadsThem()
+        public void FilterNamesMatchWithOrWithoutTheirPrefix()
         {
             var doc = Doc();
 
             Assert.Equal(new[] { "quavevia_Walls" }, SmartFilterUtils.GetFilters(doc).Select(x => x.Name));
             Assert.Equal(new[] { ("quavevia_Kind", "quavevia_Walls"), ("quavevia_Leaf", "Doors") },
                 SmartParameterUtils.GetSmartParameterFilters(doc).Select(x => (x.Parameter.Name, x.Filter.Name)));
-            Assert.Equal(new[] { "Doors" }, SmartParameterUtils.GetFilters(doc).Select(x => x.Name));
+            Assert.Equal(new[] { "quavevia_Walls", "Doors" }, SmartParameterUtils.GetFilters(doc).Select(x => x.Name));
             Assert.Null(SmartParameterUtils.Get((GlobalParameter)doc.GetElement(new ElementId(10))));
         }
 

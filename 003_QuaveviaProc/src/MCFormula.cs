@@ -326,7 +326,7 @@ namespace Quavevia.Proc
         public bool SetCalculate(string name_par)
         {
             bool isbreak = false;
-            if (McElement.Element.IsEditable())
+            if (McElement != null && McElement.Element.IsEditable())
             {
                 // The foreach flag is reset before every calculation so state does not carry over
                 // from the previous parameter.

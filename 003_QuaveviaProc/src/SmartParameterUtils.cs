@@ -54,11 +54,12 @@ namespace Quavevia.Proc
             var gps = doc.GetGlobalParameterElements().Where(x =>  Utils.IsNameQuavevia(x.Name)).ToList();
             var lst_sp = gps.Select(x => Get(x)).Where(x => x != null).ToList();
 
-            // Exact, case-sensitive name match, evaluated lazily each time the result is
-            // enumerated.
+            // The prefix is removed before comparing, as in GetSmartParameterFilters, so filter
+            // "quavevia_Walls" matches FilterName "Walls". Evaluated lazily each time the result
+            // is enumerated.
             return filters.Where(x => 
             {
-                var n = lst_sp.FirstOrDefault(y => y.FilterName == x.Name);
+                var n = lst_sp.FirstOrDefault(y => y.FilterName == x.Name.Replace("quavevia_", ""));
                 if (n != null)
                     return true;
                 return false;
