@@ -51,7 +51,19 @@ namespace Daltatia.Tests
         public void ParameterStepReadsTheElementsParameter() => Assert.Equal("A1", Calc("[Mark]"));
 
         [Fact]
-        public void PropertyStepReadsThePropertyPath() => Assert.Equal("Level 1", Calc("<LevelId.Name>"));
+        public void PropertyStepReadsThePropertyPath()
+        {
+            Assert.Equal("Level 1", Calc("<LevelId.Name>"));
+            Assert.Equal("w=Door", Calc("w=<Name>"));
+            Assert.Equal("xDoor and 3", Calc("x<Name> and <Id>"));
+        }
+
+        [Fact]
+        public void MethodStepsOfAPathTakeTheirTypedArguments()
+        {
+            Assert.Equal(" Door", Calc("<Name.Sort().PadLeft((Int32)5)>"));
+            Assert.Equal("aDoorb", Calc("<Name.Join((‹String›)a•b)>"));
+        }
 
         [Fact]
         public void ListStepsGoOverTheLevelsElements() => Assert.Equal("4.5", Calc("<LevelId>:DependentElements:[Width]:Sum"));
@@ -204,9 +216,10 @@ namespace Daltatia.Tests
         }
 
         [Fact]
-        public void SetCalculateMarksAValueItCannotWriteAndClearsAnEmptyText()
+        public void SetCalculateMarksAValueItCannotWriteClearsAnEmptyTextAndSkipsAParameterWithoutFormula()
         {
             var doc = Open(@"{ ""Title"": ""Smart"", ""Elements"": [ { ""Id"": 3, ""Name"": ""Door"", ""Parameters"": [
+              { ""Name"": ""Width"", ""StorageType"": ""Double"", ""Value"": ""1"" },
               { ""Name"": ""Depth"", ""StorageType"": ""Double"", ""Value"": ""1"" },
               { ""Name"": ""&Depth"", ""StorageType"": ""String"", ""Value"": ""[Nope]"" },
               { ""Name"": ""Note"", ""StorageType"": ""String"", ""Value"": ""old"" },
@@ -220,6 +233,7 @@ namespace Daltatia.Tests
             Assert.Equal(-10000000, door.LookupParameter("Depth").AsDouble());
             Assert.Equal("", door.LookupParameter("Note").AsString());
             Assert.Equal("old", door.LookupParameter("Mark").AsString());
+            Assert.False(new SmartParameter(door.ToMc(), door.LookupParameter("Width")).SetCalculate());
         }
 
         [Fact]
