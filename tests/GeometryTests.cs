@@ -55,6 +55,11 @@ namespace Daltatia.Tests
             Assert.Equal(5 * Math.PI, ((Solid)Shape(El(doc, 5), "BaseCurve", "ToSolid(1;1)")).Volume, 1);
             Assert.Equal(30, ((Solid)Shape(wall, "BoundingBox", "ToSolid")).Volume, 9);
             Assert.Equal("20", Calc(doc, 2, "Faces.Top:ToSolid(Normal;2):<Volume>"));
+            // A point, box or loop step replaces the shape it was taken from; a lone curve is the result.
+            Assert.Equal(new[] { "0", "3", "1.5" }, new[] { "StartPoint", "EndPoint", "MidPoint" }.Select(x => Calc(doc, 2, "BoundingBox:" + x + ":<Z>")));
+            Assert.Equal(new[] { "3", "3" }, new[] { "StartPoint", "EndPoint" }.Select(x => Calc(doc, 2, "Faces.Top:ToBoundingBox:" + x + ":<Z>")));
+            Assert.Equal("2", Calc(doc, 2, "BaseCurve:ToCurveLoop(1):TransformZ(2):ToSolid(Normal;1):<GetBoundingBox().Min.Z>"));
+            Assert.Equal(10, ((Curve)Shape(wall, "BaseCurve")).Length, 9);
         }
 
         [Fact]

@@ -25,9 +25,8 @@ namespace Quavevia.Proc
         {
             try
             {
-                // This starts as an empty list, not null, so the face check at the end passes
-                // whenever the solid and box checks fail. An empty face list can therefore be the
-                // result.
+                // Face and loop lists are emptied, never set to null, when a step drops them; the
+                // final return skips an empty list.
                 List<Autodesk.Revit.DB.Face> lst_face = new List<Autodesk.Revit.DB.Face>();
                 List<Autodesk.Revit.DB.CurveLoop> lst_Curveloop = new List<Autodesk.Revit.DB.CurveLoop>();
                 Autodesk.Revit.DB.BoundingBoxXYZ bbox = null;
@@ -58,6 +57,7 @@ namespace Quavevia.Proc
                             {
                                 xyz = bbox.Min;
                                 solid = null;
+                                bbox = null;
                                 curve = null;
                             }
                             else if (curve.IsValid())
@@ -81,6 +81,7 @@ namespace Quavevia.Proc
                             {
                                 xyz = bbox.Max;
                                 solid = null;
+                                bbox = null;
                                 curve = null;
                             }
                             else if (curve.IsValid())
@@ -104,6 +105,7 @@ namespace Quavevia.Proc
                             {
                                 xyz = bbox.MidPoint();
                                 solid = null;
+                                bbox = null;
                                 curve = null;
                             }
                             else if (curve.IsValid())
@@ -181,7 +183,14 @@ namespace Quavevia.Proc
                         else if (construction == "ToBoundingBox")
                         {
                             if (solid.IsValid()) { bbox = solid.GetBoundingBoxXYZ(); }
-                            else if (lst_face.Count > 0) { bbox = curve.GetBoundingBoxXYZ(); }
+                            else if (lst_face.Count > 0)
+                            {
+                                // The faces' box is that of their outer edges; the box then
+                                // replaces the faces, as it replaces the solid.
+                                var pts = lst_face.SelectMany(x => x.CurveloopBase()).SelectMany(x => x.Tessellate()).ToList();
+                                bbox = new BoundingBoxXYZ() { Min = new XYZ(pts.Min(x => x.X), pts.Min(x => x.Y), pts.Min(x => x.Z)), Max = new XYZ(pts.Max(x => x.X), pts.Max(x => x.Y), pts.Max(x => x.Z)) };
+                                lst_face = new List<Autodesk.Revit.DB.Face>();
+                            }
                             solid = null;
                         }
                         else if (construction == "Solid")
@@ -444,23 +453,23 @@ namespace Quavevia.Proc
                                 if (curve != null)
                                 {
                                     lst_Curveloop = new List<CurveLoop>() { curve.ToCurveloop(val) };
-                                    // Faces are set to null, not emptied, so the final return
-                                    // skips past them to the loops.
-                                    lst_face = null;
+                                    // Faces are emptied, so the final return skips past them
+                                    // to the loops.
+                                    lst_face = new List<Autodesk.Revit.DB.Face>();
                                     bbox = null;
                                     solid = null;
                                 }
                                 else if (lst_face.Count > 0)
                                 {
                                     lst_Curveloop = lst_face.Select(x => x.CurveloopBase()).ToList();
-                                    lst_face = null;
+                                    lst_face = new List<Autodesk.Revit.DB.Face>();
                                     bbox = null;
                                     solid = null;
                                 }
                                 else if (xyz != null)
                                 {
                                     lst_Curveloop = new List<CurveLoop>() { xyz.ToCurveloopXY(val) };
-                                    lst_face = null;
+                                    lst_face = new List<Autodesk.Revit.DB.Face>();
                                     bbox = null;
                                     solid = null;
                                 }
@@ -478,13 +487,12 @@ namespace Quavevia.Proc
                         {
                             // Creates model elements as a side effect and leaves the working state
                             // as it is. Only one source is written: the solid if set, otherwise
-                            // the faces. Because faces are never null unless ToCurveLoop has run,
-                            // the loop branch is reached only after ToCurveLoop.
+                            // the faces, otherwise the loops.
                             if (solid != null)
                             {
                                 solid.ToGenericModel(false);
                             }
-                            else if (lst_face != null)
+                            else if (lst_face.Count > 0)
                             {
                                 lst_face.ForEach(x =>
                                 {
@@ -499,7 +507,7 @@ namespace Quavevia.Proc
                                     }
                                 });
                             }
-                            else if (lst_Curveloop != null)
+                            else if (lst_Curveloop.Count > 0)
                             {
                                 lst_Curveloop.ForEach(x =>
                                 {
@@ -533,8 +541,8 @@ namespace Quavevia.Proc
                 // branch above, since those clears decide which source wins.
                 if (solid.IsValid()) { return solid; }
                 else if (bbox != null) { return bbox; }
-                else if (lst_face != null) { return lst_face; }
-                else if (lst_Curveloop != null) { return lst_Curveloop; }
+                else if (lst_face.Count > 0) { return lst_face; }
+                else if (lst_Curveloop.Count > 0) { return lst_Curveloop; }
                 else if (curve.IsValid()) { return curve; }
                 else if (xyz != null) { return xyz; }
                 else return null;
