@@ -51,7 +51,12 @@ namespace Daltatia.Tests
         public void ParameterStepReadsTheElementsParameter() => Assert.Equal("A1", Calc("[Mark]"));
 
         [Fact]
-        public void PropertyStepReadsThePropertyPath() => Assert.Equal("Level 1", Calc("<LevelId.Name>"));
+        public void PropertyStepReadsThePropertyPath()
+        {
+            Assert.Equal("Level 1", Calc("<LevelId.Name>"));
+            // A field of the value, as the picker lists an enum's value__.
+            Assert.Equal("18", Calc("<Name.GetTypeCode().value__>"));
+        }
 
         [Fact]
         public void ListStepsGoOverTheLevelsElements() => Assert.Equal("4.5", Calc("<LevelId>:DependentElements:[Width]:Sum"));

@@ -801,12 +801,12 @@ namespace Quavevia.Proc
                             else
                             {
                                 NLogU.Set("PRP33");
-                                // If no property is found, a public field is read with no
-                                // instance. If there is no field either, the list is left
-                                // unchanged.
+                                // If no property is found, a public field is read: a static
+                                // one once with no instance, an instance one from each value.
+                                // If there is no field either, the list is left unchanged.
                                 FieldInfo pInfo1 = type_sub.GetField(prop_item);
                                 if (pInfo1 != null)
-                                    lst_obj = new List<object>() { pInfo1.GetValue(null) };
+                                    lst_obj = pInfo1.IsStatic ? new List<object>() { pInfo1.GetValue(null) } : lst_obj.Select(x => pInfo1.GetValue(x)).ToList();
                                 NLogU.Set("PRP34");
                             }
 
