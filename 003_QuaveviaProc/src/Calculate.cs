@@ -119,7 +119,7 @@ namespace Quavevia.Proc
                 Properties.lst_obj_all_formula.Add("");
                 Properties._CultureInfo = McLanguage.RevitCultureName(McLanguage.ActiveLanguage);//"ru" - Russian, "en" - English
                 var tag = Guid.Empty.ToString();
-                if (SmartParameter.ParameterName == "")
+                if (SmartParameter.ParameterName != "")
                     tag = SmartParameter.ParameterName;
                 Properties._lst_McElementExtVar.Add(new McElementExtVar(SmartParameter.McElement, tag));
                 var mcelem = SmartParameter.McElement;

@@ -46,8 +46,8 @@ namespace Quavevia.Proc
                 hub = new HubElement(el.ToMc(),hub_el, name);
                 value.Add(hub);
             }      
-            // Every entry is written back, so links for other systems are kept.
-            var print = value.Select(x => $"{x.Name}:{x.Hub_Nested}");
+            // Every named entry is written back, so links for other systems are kept.
+            var print = value.Where(x => x.Name != null).Select(x => $"{x.Name}:{x.Hub_Nested}");
             el.LookupParameter("McHubId").Set(string.Join(";", print));
         }
         public static void McHubIdParameterCreate(bool IsUseTransaction)

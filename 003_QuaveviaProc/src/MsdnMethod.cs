@@ -77,13 +77,14 @@ namespace Quavevia.Proc
             this.Signature = new List<Argument>();
             this.Signature.AddRange(signature.Select(x => new Argument(x)).ToList());
             this.API = api;
+            this.Examples = examples;
             // The culture of the active add-in language selects the locale segment of the page
             // path.
             McLanguageItem mcLanguageItem = new McLanguageItem(McLanguage.ActiveLanguage);
             // "__" is replaced before "_". In the other order "__" would become "..". For example,
             // system_collections_generic_list__1 with Add gives
             // system.collections.generic.list-1.add.
-            URL = $"https://docs.microsoft.com/{mcLanguageItem.CultureName}/dotnet/api/{api.ToString().Replace("__", "-").Replace("_", ".")}.{methodName.ToString().ToLower()}?view=netframework-4.8";
+            URL = $"https://docs.microsoft.com/{mcLanguageItem.CultureName}/dotnet/api/{api.ToString().Replace("__", "-").Replace("_", ".")}.{methodName.ToString().ToLower()}?view=netframework-4.8{postfix}";
         }
 
         public MsdnMethod(MsdnArgumentType result, MsdnMethodName methodName, MsdnArgumentType signature,
@@ -96,8 +97,9 @@ namespace Quavevia.Proc
             // An operation taking no arguments still gets one Argument, of type None.
             this.Signature = new List<Argument> { new Argument(signature) };
             this.API = api;
+            this.Examples = examples;
             McLanguageItem mcLanguageItem = new McLanguageItem(McLanguage.ActiveLanguage);
-            URL = $"https://docs.microsoft.com/{mcLanguageItem.CultureName}/dotnet/api/{api.ToString().Replace("__", "-").Replace("_", ".")}.{methodName.ToString().ToLower()}?view=netframework-4.8";
+            URL = $"https://docs.microsoft.com/{mcLanguageItem.CultureName}/dotnet/api/{api.ToString().Replace("__", "-").Replace("_", ".")}.{methodName.ToString().ToLower()}?view=netframework-4.8{postfix}";
         }
     }
 }

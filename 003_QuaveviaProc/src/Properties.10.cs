@@ -87,7 +87,7 @@ namespace Quavevia.Proc
                     // A single result entry that splits into several text items is formatted item
                     // by item. The pieces are then joined instead of being spread over
                     // placeholders.
-                    var sum_result = result.Count == 1 & result.First().ToListText().Count > 1;
+                    var sum_result = result.Count == 1 && result.First().ToListText().Count > 1;
                     if (sum_result)
                     {
                         var list = new List<string>();

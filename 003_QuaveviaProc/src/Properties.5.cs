@@ -427,7 +427,7 @@ namespace Quavevia.Proc
                                         Assembly assApi = GetAssemblyByName(api);
                                         if (assApi != null)
                                         {
-                                            Type typenum = assApi.GetExportedTypes().Where(x => x.IsEnum).FirstOrDefault(x => x.FullName.EndsWith("." + typpp.FullName));
+                                            Type typenum = assApi.GetExportedTypes().Where(x => x.IsEnum).FirstOrDefault(x => x.FullName.EndsWith("." + typpp.Name));
                                             if (typenum != null)
                                             {
                                                 try
