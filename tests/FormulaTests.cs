@@ -56,6 +56,8 @@ namespace Daltatia.Tests
             Assert.Equal("Level 1", Calc("<LevelId.Name>"));
             Assert.Equal("w=Door", Calc("w=<Name>"));
             Assert.Equal("xDoor and 3", Calc("x<Name> and <Id>"));
+            // A field of the value, as the picker lists an enum's value__.
+            Assert.Equal("18", Calc("<Name.GetTypeCode().value__>"));
         }
 
         [Fact]
