@@ -187,8 +187,7 @@ namespace Quavevia.Proc
                             {
                                 // The faces' box is that of their outer edges; the box then
                                 // replaces the faces, as it replaces the solid.
-                                var pts = lst_face.SelectMany(x => x.CurveloopBase()).SelectMany(x => x.Tessellate()).ToList();
-                                bbox = new BoundingBoxXYZ() { Min = new XYZ(pts.Min(x => x.X), pts.Min(x => x.Y), pts.Min(x => x.Z)), Max = new XYZ(pts.Max(x => x.X), pts.Max(x => x.Y), pts.Max(x => x.Z)) };
+                                bbox = McxBoundingBox.GetBoundingBoxXYZ(lst_face.SelectMany(x => x.CurveloopBase()).SelectMany(x => x.Tessellate()).ToList());
                                 lst_face = new List<Autodesk.Revit.DB.Face>();
                             }
                             solid = null;

@@ -34,6 +34,9 @@ namespace Quavevia.Revit.DB
     {
         public static BoundingBoxXYZ GetBoundingBoxXYZ(McElement el) => el.GetBoundingBoxXYZ();
 
+        public static BoundingBoxXYZ GetBoundingBoxXYZ(IList<XYZ> p) =>
+            new BoundingBoxXYZ { Min = new XYZ(p.Min(x => x.X), p.Min(x => x.Y), p.Min(x => x.Z)), Max = new XYZ(p.Max(x => x.X), p.Max(x => x.Y), p.Max(x => x.Z)) };
+
         public static XYZ MidPoint(this BoundingBoxXYZ bbox) =>
             new XYZ((bbox.Min.X + bbox.Max.X) / 2, (bbox.Min.Y + bbox.Max.Y) / 2, (bbox.Min.Z + bbox.Max.Z) / 2);
 
@@ -137,11 +140,7 @@ namespace Quavevia.Revit.DB
         public static bool IsVertical(this Curve curve) =>
             new XYZ(curve.EndPoint().X - curve.StartPoint().X, curve.EndPoint().Y - curve.StartPoint().Y, 0).GetLength() < 1e-9;
 
-        public static BoundingBoxXYZ GetBoundingBoxXYZ(this Curve curve)
-        {
-            var p = curve.Tessellate();
-            return new BoundingBoxXYZ { Min = new XYZ(p.Min(x => x.X), p.Min(x => x.Y), p.Min(x => x.Z)), Max = new XYZ(p.Max(x => x.X), p.Max(x => x.Y), p.Max(x => x.Z)) };
-        }
+        public static BoundingBoxXYZ GetBoundingBoxXYZ(this Curve curve) => McxBoundingBox.GetBoundingBoxXYZ(curve.Tessellate());
 
         /// <summary>
         /// A generic model of the active document drawn by the curve.
