@@ -184,6 +184,7 @@ namespace Daltatia.Tests
         {
             Assert.Equal(1.5, InCulture("ru-RU", () => Properties.ToFeetOrMm("1.5")));
             Assert.Equal("0.4572", InCulture("ru-RU", () => Properties.ToFeets("1.5.m")));
+            Assert.Equal("1.50", InCulture("ru-RU", () => Calculated(@"1.5:{0\:F2}")));
             Assert.Throws<Exception>(() => Properties.ToFeetOrMm("1,5.x"));
         }
 

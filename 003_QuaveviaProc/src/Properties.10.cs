@@ -144,7 +144,7 @@ namespace Quavevia.Proc
                         {
                             // For example, pattern "{0:F2} / {1:F2}" with result ["1.5", "2"]
                             // gives "1.50 / 2.00", using uiculture's decimal separator.
-                            var value_ = result.Select(x => double.Parse(x)).ToArray();
+                            var value_ = result.Select(x => double.Parse(ToDoubleWin(x))).ToArray();
                             var args = new object[result.Count];
                             value_.CopyTo(args, 0);
                             return string.Format(uiculture, sign, args);
