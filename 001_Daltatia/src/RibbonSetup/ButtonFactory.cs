@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-namespace cYDpZBbJHe841FxYaAX;
+namespace RibbonSetup;
 
 /// <summary>
 /// Stands for the hidden factory of the ribbon buttons; it decodes nothing and builds no button.
@@ -7,67 +7,67 @@ namespace cYDpZBbJHe841FxYaAX;
 internal class ButtonFactory
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object udlXxLZRtE()
+	internal static object CreateSettingsButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object Nw6Xd4Tl82()
+	internal static object CreateHelpButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object X4JXHM5xGJ()
+	internal static object CreateExportButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object r1GXYV2PLu()
+	internal static object CreateImportButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object Wc8XviWMMo()
+	internal static object CreateViewButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object i2hXPdlNtb()
+	internal static object CreatePanelButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object R6rXram1DO()
+	internal static object CreateToolButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object rcMXppevIQ()
+	internal static object CreateSplitButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object LyXXtsOq3A()
+	internal static object CreatePushButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object gxtXuLolXp()
+	internal static object CreatePulldownButton()
 	{
 		return null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object KOJXGakvkb()
+	internal static object CreateStackButton()
 	{
 		return null;
 	}

@@ -1,4 +1,4 @@
-namespace L2pu7PTMxk4tidW7gH;
+namespace RibbonSetup;
 
 /// <summary>
 /// Stands for the plug-in's hidden resources; it decodes nothing and holds no title.

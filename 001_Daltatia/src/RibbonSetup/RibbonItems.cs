@@ -42,17 +42,17 @@ internal class RibbonItems
 	{
 		// The main button is built from the plugin title looked up through McLanguage, not from a
 		// fixed string.
-		RibbonButton = McLanguage.GetEnvironmentButton(McLanguage.Get(L2pu7PTMxk4tidW7gH.PluginResources.PluginTitle));
-		SettingsButton = cYDpZBbJHe841FxYaAX.ButtonFactory.udlXxLZRtE();
-		HelpButton = cYDpZBbJHe841FxYaAX.ButtonFactory.Nw6Xd4Tl82();
-		ExportButton = cYDpZBbJHe841FxYaAX.ButtonFactory.X4JXHM5xGJ();
-		ImportButton = cYDpZBbJHe841FxYaAX.ButtonFactory.r1GXYV2PLu();
-		ViewButton = cYDpZBbJHe841FxYaAX.ButtonFactory.Wc8XviWMMo();
-		PanelButton = cYDpZBbJHe841FxYaAX.ButtonFactory.i2hXPdlNtb();
-		ToolButton = cYDpZBbJHe841FxYaAX.ButtonFactory.R6rXram1DO();
-		SplitButton = cYDpZBbJHe841FxYaAX.ButtonFactory.rcMXppevIQ();
-		PushButton = cYDpZBbJHe841FxYaAX.ButtonFactory.LyXXtsOq3A();
-		PulldownButton = cYDpZBbJHe841FxYaAX.ButtonFactory.gxtXuLolXp();
-		StackButton = cYDpZBbJHe841FxYaAX.ButtonFactory.KOJXGakvkb();
+		RibbonButton = McLanguage.GetEnvironmentButton(McLanguage.Get(PluginResources.PluginTitle));
+		SettingsButton = ButtonFactory.CreateSettingsButton();
+		HelpButton = ButtonFactory.CreateHelpButton();
+		ExportButton = ButtonFactory.CreateExportButton();
+		ImportButton = ButtonFactory.CreateImportButton();
+		ViewButton = ButtonFactory.CreateViewButton();
+		PanelButton = ButtonFactory.CreatePanelButton();
+		ToolButton = ButtonFactory.CreateToolButton();
+		SplitButton = ButtonFactory.CreateSplitButton();
+		PushButton = ButtonFactory.CreatePushButton();
+		PulldownButton = ButtonFactory.CreatePulldownButton();
+		StackButton = ButtonFactory.CreateStackButton();
 	}
 }
