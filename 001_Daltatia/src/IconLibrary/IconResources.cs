@@ -35,8 +35,7 @@ namespace IconLibrary
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                bool flag = resourceMan == null;
-                if (flag)
+                if (resourceMan == null)
                 {
                     resourceMan = new ResourceManager("Daltatia.An.Dravotec(TM)_Info_Collection.Resources.Images", typeof(IconResources).Assembly);
                 }

@@ -34,8 +34,7 @@ namespace Localization
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                bool flag = resourceMan == null;
-                if (flag)
+                if (resourceMan == null)
                 {
                     resourceMan = new ResourceManager("Daltatia.An.Dravotec(TM)_Info_Collection.Resources.Resources", typeof(ApplicationStrings).Assembly);
                 }
