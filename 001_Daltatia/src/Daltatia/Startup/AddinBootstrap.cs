@@ -338,11 +338,11 @@ namespace Daltatia.Startup
         {
             private List<FamilyInfo> families;
 
-            public ElementSelectionFilter(List<FamilyInfo> b)
+            public ElementSelectionFilter(List<FamilyInfo> families)
             {
                 // Keeps the caller's list reference, so later changes to that list are seen by the
                 // filter.
-                families = b;
+                this.families = families;
             }
 
             public bool AllowElement(Element b)

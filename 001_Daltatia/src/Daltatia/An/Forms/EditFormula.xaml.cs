@@ -36,11 +36,11 @@ namespace Daltatia.An.Forms
         /// <summary>
         /// Sets the three buttons in the order p1, p, m; the return value is always null.
         /// </summary>
-        private Calculate SetButtonsEnabled(bool b, bool e, bool h)
+        private Calculate SetButtonsEnabled(bool p1Enabled, bool pEnabled, bool mEnabled)
         {
-            Button_p1.IsEnabled = b;
-            Button_p.IsEnabled = e;
-            Button_m.IsEnabled = h;
+            Button_p1.IsEnabled = p1Enabled;
+            Button_p.IsEnabled = pEnabled;
+            Button_m.IsEnabled = mEnabled;
             return null;
         }
 
@@ -73,10 +73,10 @@ namespace Daltatia.An.Forms
         /// Matches only an exact full assembly name and returns null when no loaded assembly has
         /// it.
         /// </summary>
-        private static Assembly FindLoadedAssembly(object b)
+        private static Assembly FindLoadedAssembly(object fullName)
         {
-            string n = b.ToString();
-            return AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(x => x.FullName == n);
+            string name = fullName.ToString();
+            return AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(x => x.FullName == name);
         }
         private void Button_Reset_Click(object b, RoutedEventArgs e)
         {

@@ -273,10 +273,10 @@ namespace Daltatia.An.Forms
             /// <summary>
             /// Extended text property change
             /// </summary>
-            /// <param name="b"> nameProperty </param>
-            public void OnPropertyChanged(string b)
+            /// <param name="propertyName"> nameProperty </param>
+            public void OnPropertyChanged(string propertyName)
             {
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(b));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
             }
 
             /// <summary>
