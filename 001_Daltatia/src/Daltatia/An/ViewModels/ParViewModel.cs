@@ -35,7 +35,7 @@ namespace Daltatia.An.ViewModels
             {
                 this.textSearch = value;
                 // Each assignment replaces the filter and refreshes the view. Matching is a
-                // case-insensitive substring test on Имя; a null search counts as empty and
+                // case-insensitive substring test on Name; a null search counts as empty and
                 // matches every item.
                 View.Filter = new Predicate<object>(emp =>
                 {
