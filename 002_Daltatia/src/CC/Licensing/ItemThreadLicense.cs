@@ -17,8 +17,7 @@ namespace Daltatia.CC.Licensing
         /// </summary>
         public bool IsCommandAvailable(UIApplication uIApplication, Autodesk.Revit.DB.CategorySet selectedCategories)
         {
-            bool @return = true;
-            return @return;
+            return true;
         }
 
         internal static bool ListDefinition()
