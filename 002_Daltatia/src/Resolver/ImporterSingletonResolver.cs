@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using Quavevia.Revit.DB;
 using NLog;
 using Daltatia.CC.Wrappers;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -103,12 +102,12 @@ namespace Daltatia.Resolver
             // With all three on, each one is passed through ComputeVolume first, like e.
             if (!Singleton.m_ManagerBridge.CONNECTION || !Singleton.m_ManagerBridge.TAGFAMILY || !Singleton.m_ManagerBridge.TAGTYPE)
             {
-                if (!this.m_Composer.Where<Solid>((Func<Solid, bool>)(m_Object => m_Object.Volume.AlmostEquals(request.Volume))).Any<Solid>())
+                if (!this.m_Composer.Where<Solid>(m_Object => m_Object.Volume.AlmostEquals(request.Volume)).Any<Solid>())
                     this.m_Composer.Add(e);
                 else if (this.CompareWorker(e))
                     this.m_Composer.Add(e);
             }
-            else if (!this.m_Composer.Where<Solid>((Func<Solid, bool>)(m_Object => Database.Selector.ComputeVolume(m_Object).Volume.AlmostEquals(request.Volume))).Any<Solid>())
+            else if (!this.m_Composer.Where<Solid>(m_Object => Database.Selector.ComputeVolume(m_Object).Volume.AlmostEquals(request.Volume)).Any<Solid>())
             {
                 this.m_Composer.Add(e);
             }
