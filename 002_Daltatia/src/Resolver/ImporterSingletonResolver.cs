@@ -20,7 +20,7 @@ namespace Daltatia.Resolver
         private XYZ serializer;
         private bool _Ref;
         private List<Solid> m_Composer;
-        private bool _Factory;
+        private bool _IsValid;
         private IEnumerable<McElement> role;
 
         public string CreateManager() => this.token;
@@ -59,7 +59,7 @@ namespace Daltatia.Resolver
 
         public void CallImporter(List<Solid> e) => this.m_Composer = e;
 
-        public bool IsValid { get => this._Factory; set => this._Factory = value; }
+        public bool IsValid { get => this._IsValid; set => this._IsValid = value; }
 
         public IEnumerable<McElement> GetImporter() => this.role;
 
