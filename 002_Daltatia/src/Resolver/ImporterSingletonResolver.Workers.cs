@@ -12,6 +12,6 @@ namespace Daltatia.Resolver
         /// <summary>
         /// A solid not collected yet, though one of the same volume is.
         /// </summary>
-        public bool CompareWorker(Solid e) => !this.m_Composer.Contains(e);
+        public bool CompareWorker(Solid e) => !this._Solids.Contains(e);
     }
 }

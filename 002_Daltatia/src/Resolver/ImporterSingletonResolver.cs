@@ -19,7 +19,7 @@ namespace Daltatia.Resolver
         private XYZ m_Writer;
         private XYZ serializer;
         private bool _Ref;
-        private List<Solid> m_Composer;
+        private List<Solid> _Solids;
         private bool _IsValid;
         private IEnumerable<McElement> role;
 
@@ -55,9 +55,9 @@ namespace Daltatia.Resolver
 
         public void PrintManager(bool e) => this._Ref = e;
 
-        public List<Solid> RestartImporter() => this.m_Composer;
+        public List<Solid> GetSolids() => this._Solids;
 
-        public void CallImporter(List<Solid> e) => this.m_Composer = e;
+        public void SetSolids(List<Solid> e) => this._Solids = e;
 
         public bool IsValid { get => this._IsValid; set => this._IsValid = value; }
 
@@ -71,21 +71,21 @@ namespace Daltatia.Resolver
 
         /// <summary>
         /// Keeps only solids that ResolveWorker accepts, while ExcludeManager keeps the opposite
-        /// set. Both ignore null, and all three adders need the list set through CallImporter
+        /// set. Both ignore null, and all three adders need the list set through SetSolids
         /// first.
         /// </summary>
         public void SortManager(Solid e)
         {
             if (e == null || !this.ResolveWorker(e))
                 return;
-            this.m_Composer.Add(e);
+            this._Solids.Add(e);
         }
 
         public void ExcludeManager(Solid e)
         {
             if (e == null || this.ResolveWorker(e))
                 return;
-            this.m_Composer.Add(e);
+            this._Solids.Add(e);
         }
 
         /// <summary>
@@ -102,20 +102,20 @@ namespace Daltatia.Resolver
             // With all three on, each one is passed through ComputeVolume first, like e.
             if (!Singleton.m_ManagerBridge.CONNECTION || !Singleton.m_ManagerBridge.TAGFAMILY || !Singleton.m_ManagerBridge.TAGTYPE)
             {
-                if (!this.m_Composer.Where<Solid>(m_Object => m_Object.Volume.AlmostEquals(request.Volume)).Any<Solid>())
-                    this.m_Composer.Add(e);
+                if (!this._Solids.Where<Solid>(m_Object => m_Object.Volume.AlmostEquals(request.Volume)).Any<Solid>())
+                    this._Solids.Add(e);
                 else if (this.CompareWorker(e))
-                    this.m_Composer.Add(e);
+                    this._Solids.Add(e);
             }
-            else if (!this.m_Composer.Where<Solid>(m_Object => Database.Selector.ComputeVolume(m_Object).Volume.AlmostEquals(request.Volume)).Any<Solid>())
+            else if (!this._Solids.Where<Solid>(m_Object => Database.Selector.ComputeVolume(m_Object).Volume.AlmostEquals(request.Volume)).Any<Solid>())
             {
-                this.m_Composer.Add(e);
+                this._Solids.Add(e);
             }
             else
             {
                 if (!this.CompareWorker(e))
                     return;
-                this.m_Composer.Add(e);
+                this._Solids.Add(e);
             }
         }
 
