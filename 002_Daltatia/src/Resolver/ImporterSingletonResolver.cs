@@ -102,12 +102,12 @@ namespace Daltatia.Resolver
             // With all three on, each one is passed through ComputeVolume first, like e.
             if (!Singleton.m_ManagerBridge.CONNECTION || !Singleton.m_ManagerBridge.TAGFAMILY || !Singleton.m_ManagerBridge.TAGTYPE)
             {
-                if (!this._Solids.Where<Solid>(m_Object => m_Object.Volume.AlmostEquals(request.Volume)).Any<Solid>())
+                if (!this._Solids.Where<Solid>(solid => solid.Volume.AlmostEquals(request.Volume)).Any<Solid>())
                     this._Solids.Add(e);
                 else if (this.CompareWorker(e))
                     this._Solids.Add(e);
             }
-            else if (!this._Solids.Where<Solid>(m_Object => Database.Selector.ComputeVolume(m_Object).Volume.AlmostEquals(request.Volume)).Any<Solid>())
+            else if (!this._Solids.Where<Solid>(solid => Database.Selector.ComputeVolume(solid).Volume.AlmostEquals(request.Volume)).Any<Solid>())
             {
                 this._Solids.Add(e);
             }
