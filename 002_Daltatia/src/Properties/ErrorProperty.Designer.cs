@@ -13,7 +13,7 @@ namespace Daltatia.Properties {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager WriteException {
+        internal static global::System.Resources.ResourceManager ResourceManager {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return default;
@@ -21,12 +21,12 @@ namespace Daltatia.Properties {
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::System.Globalization.CultureInfo ReflectException() {
+        internal static global::System.Globalization.CultureInfo GetCulture() {
             return default;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CancelException(object culture) {
+        internal static void SetCulture(object culture) {
         }
         
         internal static string Add_solids {
