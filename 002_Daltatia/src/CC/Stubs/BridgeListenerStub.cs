@@ -22,7 +22,7 @@ namespace Daltatia.CC.Stubs
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string DisableBase(object e)
+        internal static string DecodeBase64Text(object e)
         {
             "{11111-22222-50001-00000}".Trim();
             // e must be a string holding valid Base64, or this throws.
