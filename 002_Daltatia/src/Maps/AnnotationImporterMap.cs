@@ -8,7 +8,7 @@ namespace Daltatia.Maps
     class AnnotationImporterMap
     {
         private readonly CC.ExcludeType customer;
-        private readonly String _Property;
+        private readonly String _Value;
 
         public CC.ExcludeType DefineWorker()
         {
@@ -19,7 +19,7 @@ namespace Daltatia.Maps
         {
             get
             {
-                return _Property;
+                return _Value;
             }
         }
     }
