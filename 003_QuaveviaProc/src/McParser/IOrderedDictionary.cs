@@ -7,7 +7,7 @@ using Revit = Autodesk.Revit.DB;
 using static System.Math;
 using Quavevia.Revit.DB;
 
-namespace Quavevia.Proc.MсParser
+namespace Quavevia.Proc.McParser
 {
     /// <summary>
     /// Joins the generic dictionary with the non-generic ordered one. The new int indexer hides the

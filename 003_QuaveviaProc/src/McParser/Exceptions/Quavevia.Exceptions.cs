@@ -1,6 +1,6 @@
 using System;
 
-namespace Quavevia.Proc.MсParser.Exceptions
+namespace Quavevia.Proc.McParser.Exceptions
 {
     /// <summary>
     /// Every exception here has [Serializable] and the protected serialization constructor. .NET
