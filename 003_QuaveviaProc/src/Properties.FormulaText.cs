@@ -259,7 +259,7 @@ namespace Quavevia.Proc
                         obj1 = null;
                     }
                 }
-                List<string> lst_brackets = Properties.GetBrackets2(valx);
+                List<string> lst_brackets = Properties.GetAngleBrackets(valx);
                 if (lst_brackets.Count > 0)
                 {
                     // When the bracketed pieces do not make up the whole text, angle brackets

@@ -300,7 +300,7 @@ namespace Quavevia.Proc
             return result;
         }
 
-        internal static List<string> GetBrackets2(string sign)
+        internal static List<string> GetAngleBrackets(string sign)
         {
             string pattern = "\\<([^<>]+|(?<Level>\\<)|(?<-Level>\\>))+(?(Level)(?!))\\>";
             List<string> result;
