@@ -112,8 +112,8 @@ namespace Daltatia.Tests
         [Fact]
         public void AngleClausesAreFoundOneByOneWithTheirParentheses()
         {
-            Assert.Equal(new[] { "<a>", "<b(1)>" }, Properties.GetBrackets2("<a>x<b(1)>"));
-            Assert.Equal(new[] { "<a<b>c>" }, Properties.GetBrackets2("x<a<b>c>y"));
+            Assert.Equal(new[] { "<a>", "<b(1)>" }, Properties.GetAngleBrackets("<a>x<b(1)>"));
+            Assert.Equal(new[] { "<a<b>c>" }, Properties.GetAngleBrackets("x<a<b>c>y"));
         }
 
         [Fact]
