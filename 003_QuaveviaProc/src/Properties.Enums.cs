@@ -280,7 +280,7 @@ namespace Quavevia.Proc
             Element, Object
         }
 
-        private sealed partial class cz
+        private sealed partial class CurveIntersectionFilter
         {
             internal IEnumerable<McElement> els;
             internal double offset;

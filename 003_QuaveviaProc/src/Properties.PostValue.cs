@@ -164,7 +164,7 @@ namespace Quavevia.Proc
                         List<McElement> others = Exclude(els, x);
                         if (by == ByTo.Curves)
                         {
-                            cz curves = new cz { els = others, offset = args.Count > 2 ? ParseWin(args[2]) : 0 };
+                            CurveIntersectionFilter curves = new CurveIntersectionFilter { els = others, offset = args.Count > 2 ? ParseWin(args[2]) : 0 };
                             return args.Count > 2 ? curves.GetIdsIntersectingOffsetCurves(x) : curves.GetIdsIntersectingCurves(x);
                         }
                         return others.Where(t => IsGetElementsByOutlineIntersect(t.ToOutline(), x.ToOutline(), true) &&
