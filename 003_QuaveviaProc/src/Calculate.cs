@@ -221,31 +221,31 @@ namespace Quavevia.Proc
                         Value = "error 'y' variable";
                         return;
                     }
-                    // Each adapt_formula0 call that fails has already put its error message in
+                    // Each adapt_formula call that fails has already put its error message in
                     // Value.
                     if (content.Contains(":Where("))
                     {
-                        content = adapt_formula0(content, "Where", out var IsOk);
+                        content = adapt_formula(content, "Where", out var IsOk);
                         if (!IsOk) return;
                     }
                     if (content.Contains(":Select("))
                     {
-                        content = adapt_formula0(content, "Select", out var IsOk);
+                        content = adapt_formula(content, "Select", out var IsOk);
                         if (!IsOk) return;
                     }
                     if (content.Contains("If("))
                     {
-                        content = adapt_formula0(content, "If", out var IsOk);
+                        content = adapt_formula(content, "If", out var IsOk);
                         if (!IsOk) return;
                     }
                     if (content.Contains(":OrderByDescending("))
                     {
-                        content = adapt_formula0(content, "OrderByDescending", out var IsOk);
+                        content = adapt_formula(content, "OrderByDescending", out var IsOk);
                         if (!IsOk) return;
                     }
                     if (content.Contains(":OrderBy("))
                     {
-                        content = adapt_formula0(content, "OrderBy", out var IsOk);
+                        content = adapt_formula(content, "OrderBy", out var IsOk);
                         if (!IsOk) return;
                     }
                     content = content.Replace(".First().", ":First:<");
@@ -289,7 +289,7 @@ namespace Quavevia.Proc
         /// lone '&lt;' '&gt;' become the words "less"/"great". This keeps comparison signs from
         /// being read as variable brackets. The result is returned even when IsOk is false.
         /// </summary>
-        string adapt_formula0(string val_f, string func, out bool IsOk)
+        string adapt_formula(string val_f, string func, out bool IsOk)
         {
             IsOk = true;
             var lst = Properties.GetXBrackets(val_f, func);
