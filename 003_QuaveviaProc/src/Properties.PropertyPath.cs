@@ -498,12 +498,12 @@ namespace Quavevia.Proc
 
                                         NLogU.Set("FM.021");
 
-                                        object[] rengloax0 = new object[0];
+                                        object[] arr_parms = new object[0];
                                         try
                                         {
                                             if (parms.Count > 0)
                                             {
-                                                rengloax0 = parms.ToArray();
+                                                arr_parms = parms.ToArray();
                                             }
                                             NLogU.Set("FM.022");
 
@@ -533,7 +533,7 @@ namespace Quavevia.Proc
                                                 NLogU.Set("FM.022.2");
 
                                                 List<object> tmp_parms1 = new List<object>() { obj_val_convert };
-                                                tmp_parms1.AddRange(rengloax0);
+                                                tmp_parms1.AddRange(arr_parms);
                                                 try
                                                 {
                                                     method_result_parms = method.Invoke(null, tmp_parms1.ToArray());
@@ -545,7 +545,7 @@ namespace Quavevia.Proc
                                                     {
                                                         McElement mc = (McElement)obj_val_convert;
                                                         tmp_parms1 = new List<object>() { mc.Element };
-                                                        tmp_parms1.AddRange(rengloax0);
+                                                        tmp_parms1.AddRange(arr_parms);
                                                         try
                                                         {
                                                             method_result_parms = method.Invoke(null, tmp_parms1.ToArray());
@@ -557,7 +557,7 @@ namespace Quavevia.Proc
                                                     {
                                                         try
                                                         {
-                                                            method_result_parms = method.Invoke(obj_val_convert, rengloax0.ToArray());
+                                                            method_result_parms = method.Invoke(obj_val_convert, arr_parms.ToArray());
                                                         }
                                                         catch { }
                                                     }
@@ -567,10 +567,10 @@ namespace Quavevia.Proc
                                             else
                                             {
                                                 NLogU.Set("FM.022.5");
-                                                if (rengloax0.Count() != 0)
+                                                if (arr_parms.Count() != 0)
                                                 {
                                                     method_result_parms =
-                                                        method.Invoke(obj_val_convert, rengloax0);
+                                                        method.Invoke(obj_val_convert, arr_parms);
                                                 }
                                                 else
                                                 {
@@ -683,14 +683,14 @@ namespace Quavevia.Proc
                                 catch
                                 {
                                     NLogU.Set("PRP09");
-                                    IEnumerable<PropertyInfo> pxx =
+                                    IEnumerable<PropertyInfo> props_by_name =
                                         tmpsp.GetProperties()
                                         .Where(p => !p.GetIndexParameters().Any())
                                         .Where(x => x.Name == prop_item);
 
                                     NLogU.Set("PRP10");
 
-                                    pInfo = pxx.LastOrDefault();
+                                    pInfo = props_by_name.LastOrDefault();
                                     NLogU.Set("PRP11");
                                 }
                                 if (pInfo != null)
@@ -736,13 +736,13 @@ namespace Quavevia.Proc
                                         itemx = (itemsp as McElement).Element;
 
                                     NLogU.Set("PRP27");
-                                    bool cxj = true;
+                                    bool retry = true;
                                     object itemsph = itemx;
                                     // If the property reads null on an McElement, the read is
                                     // retried on its wrapped Element. A null placeholder is added
                                     // only for items that are not McElement, so each plain item
                                     // still yields one entry.
-                                    while (cxj)
+                                    while (retry)
                                     {
                                         NLogU.Set("PRP28");
                                         CultureInfo culture = CultureInfo.CurrentCulture;
@@ -776,23 +776,23 @@ namespace Quavevia.Proc
                                         {
                                             NLogU.Set("PRP29.1");
                                             lst_objx.AddRange(XElement.ToListObject(obj_val_convert));
-                                            cxj = false;
+                                            retry = false;
                                         }
                                         else
                                         {
                                             if (!(itemsph is McElement))
                                                 lst_objx.Add(null);
-                                            cxj = true;
+                                            retry = true;
                                         }
 
                                         NLogU.Set("PRP30");
-                                        if (itemsph is McElement & cxj)
+                                        if (itemsph is McElement & retry)
                                         {
                                             itemsph = ((McElement)itemsph).Element;
                                         }
                                         else
                                         {
-                                            cxj = false;
+                                            retry = false;
                                         }
                                         NLogU.Set("PRP31");
                                     }
@@ -806,9 +806,9 @@ namespace Quavevia.Proc
                                 // If no property is found, a public field is read: a static
                                 // one once with no instance, an instance one from each value.
                                 // If there is no field either, the list is left unchanged.
-                                FieldInfo pInfo1 = type_sub.GetField(prop_item);
-                                if (pInfo1 != null)
-                                    lst_obj = pInfo1.IsStatic ? new List<object>() { pInfo1.GetValue(null) } : lst_obj.Select(x => pInfo1.GetValue(x)).ToList();
+                                FieldInfo fInfo = type_sub.GetField(prop_item);
+                                if (fInfo != null)
+                                    lst_obj = fInfo.IsStatic ? new List<object>() { fInfo.GetValue(null) } : lst_obj.Select(x => fInfo.GetValue(x)).ToList();
                                 NLogU.Set("PRP34");
                             }
 
@@ -863,12 +863,12 @@ namespace Quavevia.Proc
 
                 return lst_obj.Select(x =>
                 {
-                    string kkkert = XElement.Id(x);
+                    string id = XElement.Id(x);
                     if (x is double)
                         return ParseRvt((double)x);
                     if (x is decimal)
                         return ParseRvt((decimal)x);
-                    return kkkert;
+                    return id;
                 }).ToList().JoinList();
             }
             // When processing stopped while a test element is selected, null values show as "null"
