@@ -134,7 +134,7 @@ namespace Quavevia.Proc
                             {
                                 // A box is offset by treating its Min-to-Max diagonal as a line,
                                 // offsetting that line, and taking the box of the result.
-                                bbox = ((Autodesk.Revit.DB.Curve)(bbox.Min.ToLine(bbox.Max).Offset(val))).GetBoundingBoxXYZ();
+                                bbox = bbox.Min.ToLine(bbox.Max).Offset(val).GetBoundingBoxXYZ();
                             }
                             else if (curve != null)
                             {
@@ -277,7 +277,7 @@ namespace Quavevia.Proc
                             {
                                 // The box is moved through its diagonal line, as Offset does, and
                                 // rebuilt from the moved line.
-                                bbox = ((Autodesk.Revit.DB.Curve)(bbox.Min.ToLine(bbox.Max).TransformZ(ZType.Base, val))).GetBoundingBoxXYZ();
+                                bbox = bbox.Min.ToLine(bbox.Max).TransformZ(ZType.Base, val).GetBoundingBoxXYZ();
                                 solid = null;
                             }
                             else if (curve.IsValid())

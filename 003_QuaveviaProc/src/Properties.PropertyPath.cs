@@ -624,7 +624,7 @@ namespace Quavevia.Proc
                                             lst_objx_.Add(item);
                                         }
                                     }
-                                    lst_obj = lst_objx_.Cast<object>().ToList();
+                                    lst_obj = lst_objx_.ToList();
                                 }
 
                                 NLogU.Set("FM.028");
@@ -798,7 +798,7 @@ namespace Quavevia.Proc
                                     }
                                 }
                                 NLogU.Set("PRP32");
-                                lst_obj = lst_objx.Cast<object>().ToList();
+                                lst_obj = lst_objx.ToList();
                             }
                             else
                             {
@@ -840,7 +840,7 @@ namespace Quavevia.Proc
                                     }
                                     NLogU.Set("PRP37");
                                 }
-                                lst_obj = lst_objx_.Cast<object>().ToList();
+                                lst_obj = lst_objx_.ToList();
                             }
                         }
 
