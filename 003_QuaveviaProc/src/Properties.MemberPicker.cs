@@ -58,7 +58,7 @@ namespace Quavevia.Proc
             {
                 Assembly assemblyByName = GetAssemblyByName("RevitAPI");
                 NLogU.Set("RM.008");
-                List<PropertyInfo> list2 = new List<PropertyInfo>();
+                List<PropertyInfo> propertyInfos = new List<PropertyInfo>();
                 NLogU.Set("RM.009");
 
                 // When obj is itself a Type, its runtime type is System.RuntimeType. The
@@ -73,23 +73,23 @@ namespace Quavevia.Proc
                 }
                 // For elements, the McElement and Element property sets are always included, then
                 // the concrete element type's own properties. The same property can therefore
-                // appear more than once in list2.
+                // appear more than once in propertyInfos.
                 if (obj is Element || obj is McElement)
                 {
-                    list2.AddRange(from p in typeof(McElement).GetProperties()
+                    propertyInfos.AddRange(from p in typeof(McElement).GetProperties()
                                    where !p.GetIndexParameters().Any()
                                    select p);
-                    list2.AddRange(from p in typeof(Element).GetProperties()
+                    propertyInfos.AddRange(from p in typeof(Element).GetProperties()
                                    where !p.GetIndexParameters().Any()
                                    select p);
                     if (lst_obj.Count > 0 && obj is Element)
                     {
-                        list2.AddRange(from p in obj.GetType().GetProperties()
+                        propertyInfos.AddRange(from p in obj.GetType().GetProperties()
                                        where !p.GetIndexParameters().Any()
                                        select p);
                         if (myType != typeof(McElement) && myType != typeof(Element) && myType != obj.GetType())
                         {
-                            list2.AddRange(from p in myType.GetProperties()
+                            propertyInfos.AddRange(from p in myType.GetProperties()
                                            where !p.GetIndexParameters().Any()
                                            select p);
                         }
@@ -99,20 +99,20 @@ namespace Quavevia.Proc
                 {
                     if (myType.FullName != "System.RuntimeType")
                     {
-                        list2.AddRange(from p in myType.GetProperties()
+                        propertyInfos.AddRange(from p in myType.GetProperties()
                                        where !p.GetIndexParameters().Any()
                                        select p);
                     }
                     if (myType0.FullName != "System.RuntimeType")
                     {
-                        list2.AddRange(from p in myType0.GetProperties()
+                        propertyInfos.AddRange(from p in myType0.GetProperties()
                                        where !p.GetIndexParameters().Any()
                                        select p);
                     }
                 }
                 if (type != null)
                 {
-                    list2.AddRange(from p in type.GetProperties()
+                    propertyInfos.AddRange(from p in type.GetProperties()
                                    where !p.GetIndexParameters().Any()
                                    select p);
                 }
@@ -120,14 +120,14 @@ namespace Quavevia.Proc
                 // is not object.
                 if (basetypeX != typeof(object) && basetypeX.FullName.StartsWith("Autodesk"))
                 {
-                    list2.AddRange(from p in basetypeX.GetProperties()
+                    propertyInfos.AddRange(from p in basetypeX.GetProperties()
                                    where !p.GetIndexParameters().Any()
                                    select p);
                 }
                 NLogU.Set("RM.010");
                 // Sorted by name. Duplicate properties from overlapping types stay in this list as
                 // separate entries.
-                list.AddRange(list2.OrderBy((PropertyInfo x) => x.Name).Select(delegate (PropertyInfo x)
+                list.AddRange(propertyInfos.OrderBy((PropertyInfo x) => x.Name).Select(delegate (PropertyInfo x)
                 {
                     string propertySummary = "";
                     // Summary lookup failures are swallowed, and a null result becomes "", so the
@@ -306,10 +306,10 @@ namespace Quavevia.Proc
                 // methods and again from each extension assembly. Grouping by FullName moves all
                 // their methods into the first entry and empties the rest. The methods are
                 // concatenated, not deduplicated.
-                foreach (IGrouping<string, TypeMethods> item3 in _lst_methods_types.GroupBy((TypeMethods x) => x.Type.FullName).ToList())
+                foreach (IGrouping<string, TypeMethods> typeGroup in _lst_methods_types.GroupBy((TypeMethods x) => x.Type.FullName).ToList())
                 {
-                    item3.First().Methods = item3.SelectMany((TypeMethods x) => x.Methods).ToList();
-                    item3.Skip(1).ToList().ForEach(delegate (TypeMethods x)
+                    typeGroup.First().Methods = typeGroup.SelectMany((TypeMethods x) => x.Methods).ToList();
+                    typeGroup.Skip(1).ToList().ForEach(delegate (TypeMethods x)
                     {
                         x.Methods = new List<MethodInfo>();
                     });
@@ -318,27 +318,27 @@ namespace Quavevia.Proc
                 _lst_methods_types = (from x in _lst_methods_types
                                       where x.Methods.Count > 0
                                       select x).ToList();
-                foreach (TypeMethods item4 in _lst_methods_types)
+                foreach (TypeMethods typeMethods in _lst_methods_types)
                 {
-                    foreach (MethodInfo item5 in item4.Methods.OrderBy((MethodInfo x) => x.Name))
+                    foreach (MethodInfo method in typeMethods.Methods.OrderBy((MethodInfo x) => x.Name))
                     {
-                        string text3 = "";
-                        string text4 = "";
-                        string text2;
+                        string returnTypePrefix = "";
+                        string returnTypeName = "";
+                        string methodSummary;
                         // Generic names carry an arity suffix. For example, "List`1" with argument
                         // Element becomes "List<Element>". Argument names are not expanded, so
                         // Dictionary`2 of String and List`1 shows as "Dictionary<String,List`1>".
-                        if (item5.ReturnType.Name.Contains('`'))
+                        if (method.ReturnType.Name.Contains('`'))
                         {
-                            Type[] genericArguments = item5.ReturnType.GetGenericArguments();
-                            text4 = item5.ReturnType.Name.Replace("`" + genericArguments.Count(), "<" + McxMath.JoinList(genericArguments.Select((Type x) => x.Name), ",") + ">");
+                            Type[] genericArguments = method.ReturnType.GetGenericArguments();
+                            returnTypeName = method.ReturnType.Name.Replace("`" + genericArguments.Count(), "<" + McxMath.JoinList(genericArguments.Select((Type x) => x.Name), ",") + ">");
                         }
                         else
                         {
-                            text4 = item5.ReturnType.Name;
+                            returnTypeName = method.ReturnType.Name;
                         }
-                        ParameterInfo[] parameters = item5.GetParameters();
-                        List<XArgument> list3 = new List<XArgument>();
+                        ParameterInfo[] parameters = method.GetParameters();
+                        List<XArgument> arguments = new List<XArgument>();
                         for (int m = 0; m < parameters.Length; m++)
                         {
                             ParameterInfo parameterInfo = parameters[m];
@@ -347,36 +347,36 @@ namespace Quavevia.Proc
                             // parameter type.
                             if (parameterInfo.ParameterType.Name.Contains('`'))
                             {
-                                Type[] genericArguments2 = parameterInfo.ParameterType.GetGenericArguments();
-                                name = parameterInfo.ParameterType.Name.Replace("`" + genericArguments2.Count(), "<" + McxMath.JoinList(genericArguments2.Select((Type z) => z.Name), ",") + ">");
+                                Type[] parameterGenericArguments = parameterInfo.ParameterType.GetGenericArguments();
+                                name = parameterInfo.ParameterType.Name.Replace("`" + parameterGenericArguments.Count(), "<" + McxMath.JoinList(parameterGenericArguments.Select((Type z) => z.Name), ",") + ">");
                             }
-                            list3.Add(new XArgument(name, parameters[m].Name));
+                            arguments.Add(new XArgument(name, parameters[m].Name));
                         }
-                        text2 = "";
+                        methodSummary = "";
                         try
                         {
-                            text2 = DocumentationExtensions.GetSummary(item5);
+                            methodSummary = DocumentationExtensions.GetSummary(method);
                         }
                         catch { }
                         // Namespace label for the entry. The DaltatiaAPI check comes last, so it
                         // wins if a declaring type's name contains both strings.
-                        string text5 = "Autodesk.Revit.DB";
-                        if (item5.DeclaringType.FullName.Contains("Quavevia"))
+                        string nameSpace = "Autodesk.Revit.DB";
+                        if (method.DeclaringType.FullName.Contains("Quavevia"))
                         {
-                            text5 = "Quavevia.Revit.DB";
+                            nameSpace = "Quavevia.Revit.DB";
                         }
-                        if (item5.DeclaringType.FullName.Contains("DaltatiaAPI"))
+                        if (method.DeclaringType.FullName.Contains("DaltatiaAPI"))
                         {
-                            text5 = "DaltatiaAPI";
+                            nameSpace = "DaltatiaAPI";
                         }
-                        string value3 = text.Replace("Quavevia.Revit.DB", "Autodesk.Revit.DB");
-                        XCombobox xcombobox = new XCombobox(text3 + " (" + text4 + ")", item5.Name, list3, text, text5, "", isMethod: true, isParametr: true, item5.DeclaringType.FullName.Contains("Quavevia") | item5.DeclaringType.FullName.Contains("DaltatiaAPI"), text2, value3, text5.Contains("Quavevia") | text5.Contains("DaltatiaAPI"));
+                        string sorter = text.Replace("Quavevia.Revit.DB", "Autodesk.Revit.DB");
+                        XCombobox xcombobox = new XCombobox(returnTypePrefix + " (" + returnTypeName + ")", method.Name, arguments, text, nameSpace, "", isMethod: true, isParametr: true, method.DeclaringType.FullName.Contains("Quavevia") | method.DeclaringType.FullName.Contains("DaltatiaAPI"), methodSummary, sorter, nameSpace.Contains("Quavevia") | nameSpace.Contains("DaltatiaAPI"));
                         // & binds tighter than |, so this reads (no "get_" and no "set_") or
                         // "get_Parameter". Property accessors are hidden because properties are
                         // listed separately, but names containing get_Parameter are kept.
-                        if (!item5.Name.Contains("get_") & !item5.Name.Contains("set_") | item5.Name.Contains("get_Parameter"))
+                        if (!method.Name.Contains("get_") & !method.Name.Contains("set_") | method.Name.Contains("get_Parameter"))
                         {
-                            item4.lst_XCombobox.Add(xcombobox);
+                            typeMethods.lst_XCombobox.Add(xcombobox);
 
                             list.Add(xcombobox);
                         }
@@ -387,8 +387,8 @@ namespace Quavevia.Proc
 
                 // External method descriptions are listed under the "List" namespace and carry
                 // their URL.
-                List<MsdnMethod> list4 = MsdnMethods.Get();
-                list.AddRange(from x in list4
+                List<MsdnMethod> msdnMethods = MsdnMethods.Get();
+                list.AddRange(from x in msdnMethods
                               select new XCombobox(x.ResultType.ToString(), x.MethodName.ToString(), x.Signature.Select((Argument y) => new XArgument(y.ArgType.ToString(), "")).ToList(), text, "List", x.URL, isMethod: true, isParametr: true, isQuavevia: false));
             }
             // These list operations and the property get/set helpers are appended unconditionally,
