@@ -320,36 +320,36 @@ namespace Quavevia.Proc
                     // last step reached.
                     NLogU.Set("StP.001");
                     // An entry reads "(Type)value", or is a bare value treated as string. For
-                    // example, "(Double)1200" gives typo "Double" and unic "1200".
+                    // example, "(Double)1200" gives arg_type "Double" and arg_value "1200".
                     int end = p.IndexOf(')');
-                    string typo = "string";
-                    string unic = "";
+                    string arg_type = "string";
+                    string arg_value = "";
                     if (p.StartsWith("("))
                     {
-                        typo = p.Substring(1, end - 1);
-                        unic = p.Replace("(" + typo + ")", "");
+                        arg_type = p.Substring(1, end - 1);
+                        arg_value = p.Replace("(" + arg_type + ")", "");
                     }
                     else
                     {
-                        unic = p;
+                        arg_value = p;
                     }
                     NLogU.Set("StP.002");
-                    Type typ0 = GetTypeBy(typo, out Type typesingle);
+                    Type typ0 = GetTypeBy(arg_type, out Type typesingle);
                     NLogU.Set("StP.003");
-                    unic = Functions.Base.GetVariable(unic);
+                    arg_value = Functions.Base.GetVariable(arg_value);
                     NLogU.Set("StP.004");
                     // A value written as <Name> is replaced by the property Name read from el_this
                     // or obj0. Splitting "<Width>" on < and > gives "", "Width", "", so index 1
                     // holds the name.
-                    if (unic.StartsWith("<") && unic.EndsWith(">"))
+                    if (arg_value.StartsWith("<") && arg_value.EndsWith(">"))
                     {
-                        string property_name = unic.Split(new string[] { "<", ">" }, StringSplitOptions.None)[1];
-                        unic = GetValueProperty(el_this, obj0, property_name, typet);
+                        string property_name = arg_value.Split(new string[] { "<", ">" }, StringSplitOptions.None)[1];
+                        arg_value = GetValueProperty(el_this, obj0, property_name, typet);
                     }
                     NLogU.Set("StP.005");
                     // ‹ and › become < and > only after the <Name> lookup above, so a value can
                     // carry literal angle brackets without being read as a property reference.
-                    unic = unic.Replace("‹", "<").Replace("›", ">");
+                    arg_value = arg_value.Replace("‹", "<").Replace("›", ">");
                     if (typ0 != null)
                     {
                         NLogU.Set("StP.006");
@@ -360,21 +360,21 @@ namespace Quavevia.Proc
                         // List<BuiltInCategory> and typesingle is the element type, so the enum
                         // test below runs on the element type.
                         if (typesingle != null) { typpp = typesingle; }
-                        if (typ0 == typeof(XYZ) && unic == "BasisZ")
+                        if (typ0 == typeof(XYZ) && arg_value == "BasisZ")
                         {
                             objects.Add(XYZ.BasisZ);
                         }
-                        else if (unic.StartsWith("(Object)") || unic.StartsWith("<(Object)"))
+                        else if (arg_value.StartsWith("(Object)") || arg_value.StartsWith("<(Object)"))
                         {
                             NLogU.Set("StP.008");
-                            if (McxMath.ToListText(unic).Count() > 0 && typesingle != null)
+                            if (McxMath.ToListText(arg_value).Count() > 0 && typesingle != null)
                             {
                                 object colltype = Activator.CreateInstance(typeof(List<>).MakeGenericType(new Type[] { typesingle }));
                                 // The dynamic casts let Add bind at run time to the concrete
                                 // List<T> built from typesingle, whose T is not known at compile
                                 // time.
                                 dynamic objectColl = Convert.ChangeType(colltype, colltype.GetType());
-                                McxMath.ToListText(unic).ForEach(x =>
+                                McxMath.ToListText(arg_value).ForEach(x =>
                                 {
                                     object xobj = XElement.GetXObject(x);
                                     dynamic xobjcon = Convert.ChangeType(xobj, xobj.GetType());
@@ -384,7 +384,7 @@ namespace Quavevia.Proc
                             }
                             else
                             {
-                                objects.Add(XElement.GetXObject(unic));
+                                objects.Add(XElement.GetXObject(arg_value));
                             }
                             NLogU.Set("StP.009");
                         }
@@ -393,11 +393,11 @@ namespace Quavevia.Proc
                             NLogU.Set("StP.010");
                             EnumConverter econv = new(typpp);
 
-                            if (McxMath.ToListText(unic).Count() > 0 && typesingle != null)
+                            if (McxMath.ToListText(arg_value).Count() > 0 && typesingle != null)
                             {
                                 object colltype = Activator.CreateInstance(typeof(List<>).MakeGenericType(new Type[] { typesingle }));
                                 dynamic objectColl = Convert.ChangeType(colltype, colltype.GetType());
-                                McxMath.ToListText(unic).ForEach(x =>
+                                McxMath.ToListText(arg_value).ForEach(x =>
                                 {
                                     dynamic el = econv.ConvertFromInvariantString(x);
                                     objectColl.Add(el);
@@ -408,7 +408,7 @@ namespace Quavevia.Proc
                             {
                                 try
                                 {
-                                    objects.Add(econv.ConvertFromInvariantString(unic));
+                                    objects.Add(econv.ConvertFromInvariantString(arg_value));
                                 }
                                 catch
                                 {
@@ -433,7 +433,7 @@ namespace Quavevia.Proc
                                                 try
                                                 {
                                                     econv = new(typenum);
-                                                    objects.Add(econv.ConvertFromInvariantString(unic));
+                                                    objects.Add(econv.ConvertFromInvariantString(arg_value));
                                                     break;
                                                 }
                                                 catch { }
@@ -446,13 +446,13 @@ namespace Quavevia.Proc
                         }
                         else if (typ0 != typeof(double) && typ0 != typeof(Int32))
                         {
-                            if (McxMath.ToListText(unic).Count() > 0 && typesingle != null)
+                            if (McxMath.ToListText(arg_value).Count() > 0 && typesingle != null)
                             {
                                 object colltype = Activator.CreateInstance(typeof(List<>).MakeGenericType(new Type[] { typesingle }));
                                 dynamic objectColl = Convert.ChangeType(colltype, colltype.GetType());
                                 // Items are converted from their text to the element type, and an
                                 // item that does not convert is dropped without error.
-                                McxMath.ToListText(unic).ForEach(x =>
+                                McxMath.ToListText(arg_value).ForEach(x =>
                                 {
                                     try
                                     {
@@ -464,32 +464,32 @@ namespace Quavevia.Proc
                             }
                             else
                             {
-                                NLogU.Set("StP.012:" + unic);
+                                NLogU.Set("StP.012:" + arg_value);
                                 try
                                 {
-                                    objects.Add(typeConverter.ConvertFromInvariantString(unic));
+                                    objects.Add(typeConverter.ConvertFromInvariantString(arg_value));
                                 }
                                 catch
                                 {
-                                    EnumConverter gp = new(typ0);
-                                    objects.Add(gp.ConvertFromString(unic));
+                                    EnumConverter converter = new(typ0);
+                                    objects.Add(converter.ConvertFromString(arg_value));
                                 }
                             }
                             NLogU.Set("StP.013");
                         }
                         else
                         {
-                            NLogU.Set("StP.014=" + unic + ":" + typ0.Name);
-                            objects.Add(typeConverter.ConvertFromInvariantString(ToFeets(unic)));
+                            NLogU.Set("StP.014=" + arg_value + ":" + typ0.Name);
+                            objects.Add(typeConverter.ConvertFromInvariantString(ToFeets(arg_value)));
                             NLogU.Set("StP.015");
                         }
                     }
                     else
                     {
                         NLogU.Set("StP.016");
-                        Type typ1 = GetEnum(typo);
+                        Type typ1 = GetEnum(arg_type);
                         NLogU.Set("StP.017");
-                        objects.Add(Enum.Parse(typ1, unic));
+                        objects.Add(Enum.Parse(typ1, arg_value));
                         NLogU.Set("StP.018");
                     }
                 }
@@ -532,7 +532,7 @@ namespace Quavevia.Proc
         /// </summary>
         private static Type GetTypeBy(string type, out Type typesingle)
         {
-            bool SSTYPE = false;
+            bool isList = false;
             typesingle = null;
             #region LIST
             // Only the text between the first ‹ and the following › is kept as the element name.
@@ -540,7 +540,7 @@ namespace Quavevia.Proc
             {
                 type = type.Split("‹")[1].Split("›")[0];
 
-                SSTYPE = true;
+                isList = true;
                 if (type == "int") { typesingle = typeof(int); }
                 if (type == "Int16") { typesingle = typeof(short); }
                 if (type == "Int32") { typesingle = typeof(Int32); }
@@ -584,8 +584,8 @@ namespace Quavevia.Proc
             {
                 // When RevitAPI has a public type with the name, it is preferred over the first
                 // match found.
-                Type geom = templates.FirstOrDefault(x => x.Name == type && x.IsPublic);
-                if (geom != null) { Type1 = geom; }
+                Type publicType = templates.FirstOrDefault(x => x.Name == type && x.IsPublic);
+                if (publicType != null) { Type1 = publicType; }
             }
 
             if (Type1 == null)
@@ -605,7 +605,7 @@ namespace Quavevia.Proc
             }
             // If a list's element name resolved nowhere, typesingle is still null and
             // MakeGenericType throws. The caller reports that as a conversion error.
-            if (SSTYPE)
+            if (isList)
             {
                 if (typesingle == null) { typesingle = Type1; }
                 Type1 = typeof(List<>).MakeGenericType(new Type[] { typesingle });
