@@ -57,8 +57,7 @@ namespace Quavevia.Proc
 
         public bool IsToken(string value)
         {
-            var obj = GetToken(value);
-            return obj != null;
+            return GetToken(value) != null;
         }
 
         public static Token GetToken(string value)
@@ -83,10 +82,9 @@ namespace Quavevia.Proc
 
         public static string ReplaceTokenKeyToHash(string formula, TokenSymbol symbol)
         {
-            var formula1 = formula;
             // First throws unless symbol is dot2 or comma, the only symbols in _lst_Token_symbol.
             var token = _lst_Token_symbol.First(x => x.Symbol == symbol);
-            return formula1.Replace(token.Key, token.Value);
+            return formula.Replace(token.Key, token.Value);
         }
 
         public static string ReplaceTokenHashToKey(string formula)

@@ -32,8 +32,7 @@ namespace Quavevia.Proc
             var value = GetHubs(el);
             // The name match is exact and case-sensitive. The result is null when the element has
             // no entry for this system.
-            var hub = value.FirstOrDefault(x => x.Name == name);
-            return hub;
+            return value.FirstOrDefault(x => x.Name == name);
         }
         public static void SetHub(Element el, string name, McElement hub_el)
         {

@@ -15,7 +15,7 @@ namespace Quavevia.Proc
         {
             // A new list is built on each call, so callers may change it without affecting other
             // callers.
-            List<MsdnMethod> lst = new List<MsdnMethod>
+            return new List<MsdnMethod>
             {
             new MsdnMethod(MsdnArgumentType.ListT, MsdnMethodName.Add, MsdnArgumentType.T,
             MsdnApi.system_collections_generic_list__1,
@@ -86,8 +86,6 @@ namespace Quavevia.Proc
             MsdnApi.system_linq_enumerable,"",null),
 
             };
-
-            return lst;
         }
     }
 }

@@ -618,13 +618,11 @@ namespace Quavevia.Proc
 
         internal static string GetContains(string str, SubAtom type)
         {
-            string value = str.Split(new string[] { type.ToString() + ".Contains(" }, StringSplitOptions.None)[1].TrimEnd(')');
-            return value;
+            return str.Split(new string[] { type.ToString() + ".Contains(" }, StringSplitOptions.None)[1].TrimEnd(')');
         }
         internal static string GetContains(string str, SubAtomProp type)
         {
-            string value = str.Split(new string[] { type.ToString() + ".Contains(" }, StringSplitOptions.None)[1].TrimEnd(')');
-            return value;
+            return str.Split(new string[] { type.ToString() + ".Contains(" }, StringSplitOptions.None)[1].TrimEnd(')');
         }
         internal static List<string> GetEndsWith(string str, SubAtom type, string separator)
         {
@@ -637,8 +635,7 @@ namespace Quavevia.Proc
         }
         internal static string GetEndsWith(string str, SubAtom type)
         {
-            string value = str.Split(new string[] { type.ToString() + ".EndsWith(" }, StringSplitOptions.None)[1].TrimEnd(')');
-            return value;
+            return str.Split(new string[] { type.ToString() + ".EndsWith(" }, StringSplitOptions.None)[1].TrimEnd(')');
         }
 
         internal static List<string> GetStartWith(string str, SubAtom type, string separator)

@@ -453,8 +453,7 @@ namespace Quavevia.Proc
             return (from x in (from x in lst_XComboBox
                                group x by x.ReturnType.Trim() + x.Value.Trim()).Select(delegate (IGrouping<string, XCombobox> x)
                                {
-                                   IGrouping<string, XCombobox> source = x;
-                                   return source.OrderByDescending((XCombobox y) => y.Summary.Count()).FirstOrDefault();
+                                   return x.OrderByDescending((XCombobox y) => y.Summary.Count()).FirstOrDefault();
                                })
                     orderby x.BackColorIndex.ToString() + x.Value
                     select x).ToList();

@@ -590,18 +590,15 @@ namespace Quavevia.Proc
 
             if (Type1 == null)
             {
-                Type QuaveviaDBAPI = GetAssemblyByName("QuaveviaDBAPI").GetTypes().FirstOrDefault(x => x.Name == type);
-                Type1 = QuaveviaDBAPI;
+                Type1 = GetAssemblyByName("QuaveviaDBAPI").GetTypes().FirstOrDefault(x => x.Name == type);
             }
             if (Type1 == null)
             {
-                Type QuaveviaUIAPI = GetAssemblyByName("QuaveviaUIAPI").GetTypes().FirstOrDefault(x => x.Name == type);
-                Type1 = QuaveviaUIAPI;
+                Type1 = GetAssemblyByName("QuaveviaUIAPI").GetTypes().FirstOrDefault(x => x.Name == type);
             }
             if (Type1 == null)
             {
-                Type DaltatiaAPI = GetAssemblyByName("DaltatiaAPI").GetTypes().FirstOrDefault(x => x.Name == type);
-                Type1 = DaltatiaAPI;
+                Type1 = GetAssemblyByName("DaltatiaAPI").GetTypes().FirstOrDefault(x => x.Name == type);
             }
             // If a list's element name resolved nowhere, typesingle is still null and
             // MakeGenericType throws. The caller reports that as a conversion error.
