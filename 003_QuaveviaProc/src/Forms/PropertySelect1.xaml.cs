@@ -124,21 +124,21 @@ namespace Quavevia.Proc.Forms
             
             // Objects whose XComboType constructor throws are dropped. Entries with the same Value
             // keep the first one, so two walls with the same label give one row.
-            var rr = lst_obj_all_formula1.Select(x => { try { return new XComboType(x); } catch { return null; } }).Where(x => x!=null).GroupBy(x=>x.Value).Select(x=>x.First()).OrderBy(x=>x.Value).ToList();
+            var comboItems = lst_obj_all_formula1.Select(x => { try { return new XComboType(x); } catch { return null; } }).Where(x => x!=null).GroupBy(x=>x.Value).Select(x=>x.First()).OrderBy(x=>x.Value).ToList();
 
 
             NLogU.Set("PS05");
 
-            ComboBox_1.ItemsSource = rr;
+            ComboBox_1.ItemsSource = comboItems;
             try
             {
                 // Exact label match first, then a Value ending in "." + cb_str. Setting a non-null
                 // item raises ComboBox_1_SelectionChanged, which rebuilds the member list. When
                 // nothing matches, the list passed in stays.
-                var item = rr.FirstOrDefault(x => x.Value == cb_str);
+                var item = comboItems.FirstOrDefault(x => x.Value == cb_str);
                 if(item == null)
                 {
-                    item = rr.FirstOrDefault(x => x.Value.EndsWith("." + cb_str));
+                    item = comboItems.FirstOrDefault(x => x.Value.EndsWith("." + cb_str));
                 }
                 ComboBox_1.SelectedItem = item;
             }
@@ -251,8 +251,8 @@ namespace Quavevia.Proc.Forms
             }
             if (_typedia == TypeDialogItems.McProperty)
             {
-                var idx = (ComboBox_1.SelectedItem as XComboType);
-                Utils._lst_XComboBox = Properties.GetXComboboxByProperty(idx.Obj.GetType(), new List<object> { idx.Obj });
+                var selected = (ComboBox_1.SelectedItem as XComboType);
+                Utils._lst_XComboBox = Properties.GetXComboboxByProperty(selected.Obj.GetType(), new List<object> { selected.Obj });
                 this.DataContext = new EmployeeListViewModel();
                 return;
             }
