@@ -14,8 +14,8 @@ namespace Quavevia.Proc
         /// </summary>
         public static SmartParameter Get(GlobalParameter gp)
         {
-            string json = gp.AsValueString();
-            var lst = json.Split(";");
+            string value = gp.AsValueString();
+            var lst = value.Split(";");
 
             if (lst.Count() < 2)
             {
@@ -29,8 +29,8 @@ namespace Quavevia.Proc
                 if (PName != null)
                 {
                     // Drops the filter name and its ';': "Walls;A+B;C" leaves "A+B;C".
-                    json = json.Substring(lst[0].Count() + 1);
-                    return new(McDocument.ActiveDocument.ProjectInformation.ToMc(), json)
+                    value = value.Substring(lst[0].Count() + 1);
+                    return new(McDocument.ActiveDocument.ProjectInformation.ToMc(), value)
                     {
                         globalParameter = gp,
                         ParameterName = PName,
