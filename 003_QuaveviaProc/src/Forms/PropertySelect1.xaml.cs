@@ -72,13 +72,13 @@ namespace Quavevia.Proc.Forms
             
             NLogU.Set("PS02");
 
-            List<object> lst_obj_all_formula1 = Properties.lst_obj_all_formula;
+            List<object> lst_obj_combo = Properties.lst_obj_all_formula;
             // Parameter mode keeps only Revit elements and McElement wrappers. The
             // non-short-circuit | gives the same result here because both sides are plain type
             // tests.
             if (typedia == TypeDialogItems.Parameter)
             {
-                lst_obj_all_formula1 = Properties.lst_obj_all_formula.Where(x => x is Autodesk.Revit.DB.Element |
+                lst_obj_combo = Properties.lst_obj_all_formula.Where(x => x is Autodesk.Revit.DB.Element |
                                                                                     x is McElement).ToList();
             }
 
@@ -93,30 +93,30 @@ namespace Quavevia.Proc.Forms
                 var assemblyRevitAPI = GetAssemblyByName("RevitAPI");
                 if (assemblyRevitAPI != null)
                 {
-                    // When RevitAPI is not loaded, lst_obj_all_formula1 still refers to
+                    // When RevitAPI is not loaded, lst_obj_combo still refers to
                     // Properties.lst_obj_all_formula, so the enums below are added to that shared
                     // list.
-                    lst_obj_all_formula1 = assemblyRevitAPI.GetExportedTypes().Where(x => x.IsEnum).Cast<object>().ToList();
+                    lst_obj_combo = assemblyRevitAPI.GetExportedTypes().Where(x => x.IsEnum).Cast<object>().ToList();
                 }
                 var assemblyRevitAPIUI = GetAssemblyByName("RevitAPIUI");
                 if (assemblyRevitAPIUI != null)
                 {
-                    lst_obj_all_formula1.AddRange(assemblyRevitAPIUI.GetExportedTypes().Where(x => x.IsEnum));
+                    lst_obj_combo.AddRange(assemblyRevitAPIUI.GetExportedTypes().Where(x => x.IsEnum));
                 }
                 var assemblyQuaveviaAPI = GetAssemblyByName("QuaveviaDBAPI");
                 if (assemblyQuaveviaAPI != null)
                 {
-                    lst_obj_all_formula1.AddRange(assemblyQuaveviaAPI.GetExportedTypes().Where(x => x.IsEnum));
+                    lst_obj_combo.AddRange(assemblyQuaveviaAPI.GetExportedTypes().Where(x => x.IsEnum));
                 }
                 var assemblyQuaveviaAPIUI = GetAssemblyByName("QuaveviaUIAPI");
                 if (assemblyQuaveviaAPIUI != null)
                 {
-                    lst_obj_all_formula1.AddRange(assemblyQuaveviaAPIUI.GetExportedTypes().Where(x => x.IsEnum));
+                    lst_obj_combo.AddRange(assemblyQuaveviaAPIUI.GetExportedTypes().Where(x => x.IsEnum));
                 }
                 var assemblyDaltatiaAPI = GetAssemblyByName("DaltatiaAPI");
                 if (assemblyDaltatiaAPI != null)
                 {
-                    lst_obj_all_formula1.AddRange(assemblyDaltatiaAPI.GetExportedTypes().Where(x => x.IsEnum));                    
+                    lst_obj_combo.AddRange(assemblyDaltatiaAPI.GetExportedTypes().Where(x => x.IsEnum));                    
                 }                
             }
 
@@ -124,7 +124,7 @@ namespace Quavevia.Proc.Forms
             
             // Objects whose XComboType constructor throws are dropped. Entries with the same Value
             // keep the first one, so two walls with the same label give one row.
-            var comboItems = lst_obj_all_formula1.Select(x => { try { return new XComboType(x); } catch { return null; } }).Where(x => x!=null).GroupBy(x=>x.Value).Select(x=>x.First()).OrderBy(x=>x.Value).ToList();
+            var comboItems = lst_obj_combo.Select(x => { try { return new XComboType(x); } catch { return null; } }).Where(x => x!=null).GroupBy(x=>x.Value).Select(x=>x.First()).OrderBy(x=>x.Value).ToList();
 
 
             NLogU.Set("PS05");
