@@ -59,7 +59,7 @@ namespace Quavevia.Revit.DB
         /// <summary>
         /// The element's type; a type is its own.
         /// </summary>
-        private static Element TypeOf(Element el) => el as ElementType ?? (Element)el.GetTypeElement();
+        private static Element TypeOf(Element el) => el as ElementType ?? el.GetTypeElement();
 
         private static string Value(Element el, BuiltInParameter bip) => el?.get_Parameter(bip)?.AsString() ?? "";
     }
