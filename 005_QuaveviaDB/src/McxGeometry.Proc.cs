@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
 
-// Geometry helpers the formula engine (003) calls: points, curves, loops, faces and solids built from one another
+// Geometry helpers the formula engine calls: points, curves, loops, faces and solids built from one another
 // through the host's geometry, and the questions whether they meet.
 namespace Quavevia.Revit.DB
 {
