@@ -154,21 +154,21 @@ namespace Quavevia.Revit.UI
             return false;
         }
 
-        public static void UpdateProgress(double iii, ref int iii_old)
+        public static void UpdateProgress(double percent, ref int percentShown)
         {
-            int iii_string = Convert.ToInt32(iii);
-            // Refreshes only after a gain of one whole unit. With iii_old 3, iii 3.4 rounds to 3
-            // and is skipped; 4.6 rounds to 5 and sets iii_old to 5.
-            if (iii_string - iii_old >= 1)
+            int percentRounded = Convert.ToInt32(percent);
+            // Refreshes only after a gain of one whole unit. With percentShown 3, percent 3.4 rounds
+            // to 3 and is skipped; 4.6 rounds to 5 and sets percentShown to 5.
+            if (percentRounded - percentShown >= 1)
             {
-                iii_old = iii_string;
-                UpdateProgress("Item " + iii_string.ToString(), Convert.ToDouble(iii_string), 100);
+                percentShown = percentRounded;
+                UpdateProgress("Item " + percentRounded.ToString(), Convert.ToDouble(percentRounded), 100);
                 // The taskbar only receives values up to 100.
-                if (iii_string < 101)
+                if (percentRounded < 101)
                 {
                     try
                     {
-                        taskbar.SetProgressValue(Convert.ToInt32(iii), 100);
+                        taskbar.SetProgressValue(Convert.ToInt32(percent), 100);
                     }
                     catch (Exception)
                     {
@@ -177,19 +177,19 @@ namespace Quavevia.Revit.UI
             }
         }
 
-        public static void UpdateProgressDelta(double iii, ref int iii_old, double delta)
+        public static void UpdateProgressDelta(double percent, ref int percentShown, double delta)
         {
-            int iii_string = Convert.ToInt32(iii);
-            // With delta 5 and iii_old 10, iii 14.7 rounds to 15 and triggers a refresh.
-            if (iii_string - iii_old >= delta)
+            int percentRounded = Convert.ToInt32(percent);
+            // With delta 5 and percentShown 10, percent 14.7 rounds to 15 and triggers a refresh.
+            if (percentRounded - percentShown >= delta)
             {
-                iii_old = iii_string;
-                UpdateProgress("Item " + iii_string.ToString(), Convert.ToDouble(iii_string), 100);
-                if (iii_string < 101)
+                percentShown = percentRounded;
+                UpdateProgress("Item " + percentRounded.ToString(), Convert.ToDouble(percentRounded), 100);
+                if (percentRounded < 101)
                 {
                     try
                     {
-                        taskbar.SetProgressValue(Convert.ToInt32(iii), 100);
+                        taskbar.SetProgressValue(Convert.ToInt32(percent), 100);
                     }
                     catch (Exception)
                     {

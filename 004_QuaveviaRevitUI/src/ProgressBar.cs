@@ -10,10 +10,10 @@ namespace Quavevia.Revit.UI
     public class ProgressBar
     {
         int iCount { get; set; }
-        double iii { get; set; }
-        double iis { get; set; }
+        double percent { get; set; }
+        double percentPerStep { get; set; }
         string title { get; set; }
-        int iii_old = 0;
+        int percentShown = 0;
         public void Start()
         {
 
@@ -33,14 +33,14 @@ namespace Quavevia.Revit.UI
                 McPB._progressWindowWaitHandle.WaitOne();
             }
             // Percent per step: Count 4 gives 25. Count 0 gives Infinity, not an exception.
-            iii = 100.0 / iCount;
-            iis = iii;
+            percent = 100.0 / iCount;
+            percentPerStep = percent;
         }
         public void Step()
         {
-            // iii is the running percentage target; after the call it advances by one step.
-            McPB.UpdateProgressDelta(iii, ref iii_old, 1.0);
-            iii = iii + iis;
+            // percent is the running percentage target; after the call it advances by one step.
+            McPB.UpdateProgressDelta(percent, ref percentShown, 1.0);
+            percent = percent + percentPerStep;
         }
         public void End()
         {
