@@ -10,7 +10,7 @@ namespace Quavevia.Revit.UI
 {
     public static class McPB
     {
-        public static ProgressBarThread use;
+        public static ProgressBarThread progWindow;
         public static int iCount;
         public static EventWaitHandle _progressWindowWaitHandle;
         /// <summary>
@@ -25,32 +25,32 @@ namespace Quavevia.Revit.UI
         public static void UpdateProgress()
         {
             // Writes to the control directly, so it must be called on the window's thread.
-            use.pbStatus.Value += 1;
+            progWindow.pbStatus.Value += 1;
         }
 
         public static void UpdateProgress(string message, double current, int total)
         {
 
-            use.Dispatcher.Invoke(
+            progWindow.Dispatcher.Invoke(
                 (Action<string, double, int>)((m, v, t) =>
                 {
-                    use.pbStatus.Maximum = Convert.ToDouble(t);
-                    use.pbStatus.Value = v;
+                    progWindow.pbStatus.Maximum = Convert.ToDouble(t);
+                    progWindow.pbStatus.Value = v;
                 }), DispatcherPriority.Background, message, current, total);
 
         }
 
         public static void ShowProgWindow(string title)
         {
-            use = new ProgressBarThread();
+            progWindow = new ProgressBarThread();
             System.Windows.Point location = new System.Windows.Point { X = 20, Y = 50 };
-            use.Left = location.X;
-            use.Top = location.Y;
-            use.Title = title;
-            use.Show();
+            progWindow.Left = location.X;
+            progWindow.Top = location.Y;
+            progWindow.Title = title;
+            progWindow.Show();
             // Closing the window shuts down this dispatcher, which ends Dispatcher.Run and lets
             // the thread finish.
-            use.Closed += new EventHandler(progWindow_Closed);
+            progWindow.Closed += new EventHandler(progWindow_Closed);
 
             // Sets the wait handle once the dispatcher loop is running, so the starting thread can
             // wait on it before using the window; the handle must be assigned before this call.
@@ -83,7 +83,7 @@ namespace Quavevia.Revit.UI
 
                 try
                 {
-                    use.Dispatcher.Invoke(new Action(use.Close));
+                    progWindow.Dispatcher.Invoke(new Action(progWindow.Close));
                 }
                 catch (Exception)
                 {
@@ -108,7 +108,7 @@ namespace Quavevia.Revit.UI
 
                 try
                 {
-                    use.Dispatcher.Invoke(new Action(use.Close));
+                    progWindow.Dispatcher.Invoke(new Action(progWindow.Close));
                 }
                 catch (Exception)
                 {
@@ -136,7 +136,7 @@ namespace Quavevia.Revit.UI
 
                 try
                 {
-                    use.Dispatcher.Invoke(new Action(use.Close));
+                    progWindow.Dispatcher.Invoke(new Action(progWindow.Close));
                 }
                 catch (Exception)
                 {

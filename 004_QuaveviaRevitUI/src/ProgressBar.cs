@@ -46,7 +46,7 @@ namespace Quavevia.Revit.UI
         {
             try
             {
-                McPB.use.Dispatcher.Invoke(new Action(McPB.use.Close));
+                McPB.progWindow.Dispatcher.Invoke(new Action(McPB.progWindow.Close));
             }
             catch { }
         }
@@ -55,7 +55,7 @@ namespace Quavevia.Revit.UI
             try
             {
                // The window lives on its own thread, so it is asked there.
-               return McPB.use.Dispatcher.Invoke(() => McPB.use.IsVisible);
+               return McPB.progWindow.Dispatcher.Invoke(() => McPB.progWindow.IsVisible);
                 
             }
             catch { }
