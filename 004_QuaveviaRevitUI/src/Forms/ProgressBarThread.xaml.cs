@@ -37,11 +37,11 @@ namespace Quavevia.Revit.UI.Forms
         {
             public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
             {
-                double val1 = (double)System.Convert.ToDouble(values[0]);
-                double val2 = (double)System.Convert.ToDouble(values[1]);
+                double current = System.Convert.ToDouble(values[0]);
+                double total = System.Convert.ToDouble(values[1]);
                 // values[0] is the current value and values[1] the total, e.g. 25 of 200 gives
                 // 12.5. A total of 0 yields Infinity or NaN, not an exception.
-                return (val1 / val2 * 100);
+                return (current / total * 100);
             }
             public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
             {
