@@ -23,8 +23,8 @@ namespace Quavevia.Revit.UI
             if (img != null)
             {
                 // One image is scaled to 32 for the large slot and 16 for the small one.
-                pushb.LargeImage = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img, 32);
-                pushb.Image = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img, 16);
+                pushb.LargeImage = McImage.NewBitmapImage(img, 32);
+                pushb.Image = McImage.NewBitmapImage(img, 16);
             }
 
             pushb.ToolTip = ToolTip;
@@ -43,8 +43,8 @@ namespace Quavevia.Revit.UI
             if ((object)img != null)
             {
                 // The same source fills both slots with no rescaling.
-                pushb.LargeImage = (System.Windows.Media.ImageSource)img;
-                pushb.Image = (System.Windows.Media.ImageSource)img;
+                pushb.LargeImage = img;
+                pushb.Image = img;
             }
 
             pushb.ToolTip = ToolTip;
@@ -60,8 +60,8 @@ namespace Quavevia.Revit.UI
 
             if (img != null)
             {
-                pushb.LargeImage = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img, 32);
-                pushb.Image = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img, 16);
+                pushb.LargeImage = McImage.NewBitmapImage(img, 32);
+                pushb.Image = McImage.NewBitmapImage(img, 16);
             }
 
             pushb.ToolTip = ToolTip;
@@ -83,13 +83,13 @@ namespace Quavevia.Revit.UI
                 // The dark theme takes the B variants; any other theme uses the plain ones.
                 if (UIThemeManager.CurrentTheme == UITheme.Dark)
                 {
-                    pushb.LargeImage = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img.Icon32B, 32);
-                    pushb.Image = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img.Icon16B, 16);
+                    pushb.LargeImage = McImage.NewBitmapImage(img.Icon32B, 32);
+                    pushb.Image = McImage.NewBitmapImage(img.Icon16B, 16);
                 }
                 else
                 {
-                    pushb.LargeImage = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img.Icon32, 32);
-                    pushb.Image = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img.Icon16, 16);
+                    pushb.LargeImage = McImage.NewBitmapImage(img.Icon32, 32);
+                    pushb.Image = McImage.NewBitmapImage(img.Icon16, 16);
                 }
             }
             pushb.ToolTip = ToolTip;
@@ -128,13 +128,13 @@ namespace Quavevia.Revit.UI
                 {
                     // The large image is converted as is, not scaled to 32, unlike the 16-pixel
                     // one.
-                    pushb.LargeImage = (System.Windows.Media.ImageSource)ConvertBitmapToBitmapSource(img.Bitmap32B);
-                    pushb.Image = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img.Bitmap16B, 16);
+                    pushb.LargeImage = ConvertBitmapToBitmapSource(img.Bitmap32B);
+                    pushb.Image = McImage.NewBitmapImage(img.Bitmap16B, 16);
                 }
                 else
                 {
-                    pushb.LargeImage = (System.Windows.Media.ImageSource)ConvertBitmapToBitmapSource(img.Bitmap32);
-                    pushb.Image = (System.Windows.Media.ImageSource)McImage.NewBitmapImage(img.Bitmap16, 16);
+                    pushb.LargeImage = ConvertBitmapToBitmapSource(img.Bitmap32);
+                    pushb.Image = McImage.NewBitmapImage(img.Bitmap16, 16);
                 }
             }
             pushb.ToolTip = ToolTip;
