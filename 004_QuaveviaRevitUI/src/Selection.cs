@@ -1336,8 +1336,7 @@ namespace Quavevia.Revit.UI
 			UIDocument uidoc = new UIDocument(Quavevia.Revit.DB.McDocument.ActiveDocument);
 
 			// Lazy: the category test runs each time the result is enumerated.
-			var ret = Selection.McElements(uidoc.Selection).Where(x => x.BuiltInCategory == bic);
-			return ret;
+			return Selection.McElements(uidoc.Selection).Where(x => x.BuiltInCategory == bic);
 		}
 
 		/// <summary>
@@ -1387,10 +1386,8 @@ namespace Quavevia.Revit.UI
 			UIDocument uidoc = new UIDocument(Quavevia.Revit.DB.McDocument.ActiveDocument);
 
 			// Lazy: the category test runs each time the result is enumerated.
-			var ret = Selection.Elements(uidoc.Selection)
+			return Selection.Elements(uidoc.Selection)
 						.Where(x => Quavevia.Revit.DB.McxElement.BuiltCategory(x) == bic);
-
-			return ret;
 		}
 
 		/// <summary>

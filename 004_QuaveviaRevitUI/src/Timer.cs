@@ -27,8 +27,7 @@ namespace Quavevia.Revit.UI
         {
             System.TimeSpan ts = Watcher.Elapsed;
             // Milliseconds / 10 gives hundredths: 1 s 234 ms shows as "00:00:01.23".
-            string stopwatch = string.Format("{0:00}:{1:00}:{2:00}.{3:00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds / 10);
-            return stopwatch;
+            return string.Format("{0:00}:{1:00}:{2:00}.{3:00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds / 10);
         }
 
         /// <summary>
