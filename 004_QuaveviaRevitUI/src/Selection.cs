@@ -38,7 +38,7 @@ namespace Quavevia.Revit.UI
 				// returns.
 				DB.Reference ref1 = Quavevia.Revit.DB.McDocument.ActiveUIDocument.Selection.PickObject(Autodesk.Revit.UI.Selection.ObjectType.PointOnElement, comments);
 
-				DB.Element el1 = doc.GetElement(ref1) as DB.Element;
+				DB.Element el1 = doc.GetElement(ref1);
 
 				ret = ref1.GlobalPoint;
 			}
@@ -76,7 +76,7 @@ namespace Quavevia.Revit.UI
 
 			if (null != ref1)
 			{
-				DB.Element el1 = doc.GetElement(ref1.ElementId) as DB.Element;
+				DB.Element el1 = doc.GetElement(ref1.ElementId);
 
 				if (null != el1)
 				{
@@ -171,7 +171,7 @@ namespace Quavevia.Revit.UI
 
 			if (null != ref1)
 			{
-				DB.Element el1 = doc.GetElement(ref1.ElementId) as DB.Element;
+				DB.Element el1 = doc.GetElement(ref1.ElementId);
 
 				if (null != el1)
 				{
@@ -250,7 +250,7 @@ namespace Quavevia.Revit.UI
 
 			if (null != ref1)
 			{
-				DB.Element el1 = doc.GetElement(ref1.ElementId) as DB.Element;
+				DB.Element el1 = doc.GetElement(ref1.ElementId);
 				if (null != el1)
 				{
 					// Set before the face is checked, so it keeps the element even when a null
