@@ -285,16 +285,16 @@ namespace Quavevia.Revit.UI
 						// The matching face is the slab's face whose normal is the picked face's
 						// normal in model coordinates (its outer face, McxConverter.ToFt(1) off the
 						// picked face); the slab's other face of the same area faces the other way.
-						DB.Face ff = lst.OfType<DB.PlanarFace>().Where(x => x.FaceNormal.IsAlmostEqualTo(trans.OfVector(face.FaceNormal))).FirstOrDefault();
+						DB.Face modelFace = lst.OfType<DB.PlanarFace>().Where(x => x.FaceNormal.IsAlmostEqualTo(trans.OfVector(face.FaceNormal))).FirstOrDefault();
 
-						if (null == ff)
+						if (null == modelFace)
 						{
 							// Fallback: the first face of a freshly transformed solid, built again
 							// from sld and trans.
-							ff = Quavevia.Revit.DB.McxSolid.GetFaces(Quavevia.Revit.DB.McxSolid.Transform(sld, trans)).First();
+							modelFace = Quavevia.Revit.DB.McxSolid.GetFaces(Quavevia.Revit.DB.McxSolid.Transform(sld, trans)).First();
 						}
 
-						return ff;
+						return modelFace;
 					}
 					else
 					{
@@ -1027,11 +1027,11 @@ namespace Quavevia.Revit.UI
 				// ActiveGetElements(bic) has already dropped other categories. A preselection of
 				// walls and doors with bic = walls therefore returns only the walls, and a prompt
 				// is shown only when none of bic were preselected.
-				List<DB.Element> lsac = Selection.ActiveGetElements(bic).ToList<DB.Element>();
+				List<DB.Element> activeElements = Selection.ActiveGetElements(bic).ToList<DB.Element>();
 
-				if (lsac.Count > 0 && 0 == lsac.Where(x => Quavevia.Revit.DB.McxElement.BuiltCategory(x) != bic).Count())
+				if (activeElements.Count > 0 && 0 == activeElements.Where(x => Quavevia.Revit.DB.McxElement.BuiltCategory(x) != bic).Count())
 				{
-					return lsac;
+					return activeElements;
 				}
 			}
 
@@ -1495,11 +1495,11 @@ namespace Quavevia.Revit.UI
 			/// <param name="cat"></param>
 			public SelectionFilterOST(DB.BuiltInCategory cat)
 			{
-				cat0 = -1;
-				cat0 = (int)cat;
+				categoryId = -1;
+				categoryId = (int)cat;
 			}
 
-			private int cat0;
+			private int categoryId;
 
 			/// <summary>
 			///
@@ -1510,7 +1510,7 @@ namespace Quavevia.Revit.UI
 			{
 				// BuiltInCategory values are the integer ids of their categories, so the enum cast
 				// compares directly with Category.Id.IntegerValue.
-				if (e.Category != null && e.Category.Id.IntegerValue == cat0)
+				if (e.Category != null && e.Category.Id.IntegerValue == categoryId)
 				{
 					return true;
 				}
