@@ -1096,14 +1096,14 @@ public static class TaskDialogs
     public static List<McElement> SelectionByLinkElementsOrFilter(List<BuiltInCategory> bics, bool all_elements,
         bool revit_filter)
     {
-        var strCommandLink2 = "";
+        var categoryNames = "";
         // Category names go into the instruction only for fewer than 10 categories. With 10 or
         // more, the text ends right after ": ".
         if (bics.Count < 10)
-            strCommandLink2 = string.Join(",", bics.Select(x => ToCategoryName(x)).ToList());
+            categoryNames = string.Join(",", bics.Select(x => ToCategoryName(x)).ToList());
 
         return SelectionByLinkElementsOrFilter(bics, McLanguage.Get(ResLSelection.Select_Elements),
-            McLanguage.Get(ResLSelection.Select_Model_Elements_of_Category) + ": " + strCommandLink2,
+            McLanguage.Get(ResLSelection.Select_Model_Elements_of_Category) + ": " + categoryNames,
             McLanguage.Get(ResLSelection.Укажите_тип_выбора),
             all_elements, revit_filter);
     }
@@ -1115,16 +1115,16 @@ public static class TaskDialogs
     public static List<Element> SelectionByElementsOrFilter(List<BuiltInCategory> bics, bool all_elements,
         bool quavevia_filter, bool revit_filter)
     {
-        var strCommandLink2 = "";
+        var categoryNames = "";
         // With 10 or more categories, only the first nine names are listed. For example, 12
         // categories show nine names and the last three are left out.
         if (bics.Count < 10)
-            strCommandLink2 = string.Join(",", bics.Select(x => ToCategoryName(x)).ToList());
+            categoryNames = string.Join(",", bics.Select(x => ToCategoryName(x)).ToList());
         else
-            strCommandLink2 = string.Join(",", bics.Take(9).Select(x => ToCategoryName(x)).ToList());
+            categoryNames = string.Join(",", bics.Take(9).Select(x => ToCategoryName(x)).ToList());
 
         return SelectionByElementsOrFilter(bics, McLanguage.Get(ResLSelection.Select_Elements),
-            McLanguage.Get(ResLSelection.Select_Model_Elements_of_Category) + ": " + strCommandLink2,
+            McLanguage.Get(ResLSelection.Select_Model_Elements_of_Category) + ": " + categoryNames,
             McLanguage.Get(ResLSelection.Укажите_тип_выбора),
             all_elements, quavevia_filter, revit_filter);
     }
