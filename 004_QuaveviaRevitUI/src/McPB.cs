@@ -10,7 +10,7 @@ namespace Quavevia.Revit.UI
 {
     public static class McPB
     {
-        public static ProgressBarThread use;
+        public static ProgressBarThread progWindow;
         public static int iCount;
         public static EventWaitHandle _progressWindowWaitHandle;
         /// <summary>
@@ -25,32 +25,32 @@ namespace Quavevia.Revit.UI
         public static void UpdateProgress()
         {
             // Writes to the control directly, so it must be called on the window's thread.
-            use.pbStatus.Value += 1;
+            progWindow.pbStatus.Value += 1;
         }
 
         public static void UpdateProgress(string message, double current, int total)
         {
 
-            use.Dispatcher.Invoke(
+            progWindow.Dispatcher.Invoke(
                 (Action<string, double, int>)((m, v, t) =>
                 {
-                    use.pbStatus.Maximum = Convert.ToDouble(t);
-                    use.pbStatus.Value = v;
+                    progWindow.pbStatus.Maximum = Convert.ToDouble(t);
+                    progWindow.pbStatus.Value = v;
                 }), DispatcherPriority.Background, message, current, total);
 
         }
 
         public static void ShowProgWindow(string title)
         {
-            use = new ProgressBarThread();
+            progWindow = new ProgressBarThread();
             System.Windows.Point location = new System.Windows.Point { X = 20, Y = 50 };
-            use.Left = location.X;
-            use.Top = location.Y;
-            use.Title = title;
-            use.Show();
+            progWindow.Left = location.X;
+            progWindow.Top = location.Y;
+            progWindow.Title = title;
+            progWindow.Show();
             // Closing the window shuts down this dispatcher, which ends Dispatcher.Run and lets
             // the thread finish.
-            use.Closed += new EventHandler(progWindow_Closed);
+            progWindow.Closed += new EventHandler(progWindow_Closed);
 
             // Sets the wait handle once the dispatcher loop is running, so the starting thread can
             // wait on it before using the window; the handle must be assigned before this call.
@@ -83,7 +83,7 @@ namespace Quavevia.Revit.UI
 
                 try
                 {
-                    use.Dispatcher.Invoke(new Action(use.Close));
+                    progWindow.Dispatcher.Invoke(new Action(progWindow.Close));
                 }
                 catch (Exception)
                 {
@@ -108,7 +108,7 @@ namespace Quavevia.Revit.UI
 
                 try
                 {
-                    use.Dispatcher.Invoke(new Action(use.Close));
+                    progWindow.Dispatcher.Invoke(new Action(progWindow.Close));
                 }
                 catch (Exception)
                 {
@@ -136,7 +136,7 @@ namespace Quavevia.Revit.UI
 
                 try
                 {
-                    use.Dispatcher.Invoke(new Action(use.Close));
+                    progWindow.Dispatcher.Invoke(new Action(progWindow.Close));
                 }
                 catch (Exception)
                 {
@@ -154,21 +154,21 @@ namespace Quavevia.Revit.UI
             return false;
         }
 
-        public static void UpdateProgress(double iii, ref int iii_old)
+        public static void UpdateProgress(double percent, ref int percentShown)
         {
-            int iii_string = Convert.ToInt32(iii);
-            // Refreshes only after a gain of one whole unit. With iii_old 3, iii 3.4 rounds to 3
-            // and is skipped; 4.6 rounds to 5 and sets iii_old to 5.
-            if (iii_string - iii_old >= 1)
+            int percentRounded = Convert.ToInt32(percent);
+            // Refreshes only after a gain of one whole unit. With percentShown 3, percent 3.4 rounds
+            // to 3 and is skipped; 4.6 rounds to 5 and sets percentShown to 5.
+            if (percentRounded - percentShown >= 1)
             {
-                iii_old = iii_string;
-                UpdateProgress("Item " + iii_string.ToString(), Convert.ToDouble(iii_string), 100);
+                percentShown = percentRounded;
+                UpdateProgress("Item " + percentRounded.ToString(), Convert.ToDouble(percentRounded), 100);
                 // The taskbar only receives values up to 100.
-                if (iii_string < 101)
+                if (percentRounded < 101)
                 {
                     try
                     {
-                        taskbar.SetProgressValue(Convert.ToInt32(iii), 100);
+                        taskbar.SetProgressValue(Convert.ToInt32(percent), 100);
                     }
                     catch (Exception)
                     {
@@ -177,19 +177,19 @@ namespace Quavevia.Revit.UI
             }
         }
 
-        public static void UpdateProgressDelta(double iii, ref int iii_old, double delta)
+        public static void UpdateProgressDelta(double percent, ref int percentShown, double delta)
         {
-            int iii_string = Convert.ToInt32(iii);
-            // With delta 5 and iii_old 10, iii 14.7 rounds to 15 and triggers a refresh.
-            if (iii_string - iii_old >= delta)
+            int percentRounded = Convert.ToInt32(percent);
+            // With delta 5 and percentShown 10, percent 14.7 rounds to 15 and triggers a refresh.
+            if (percentRounded - percentShown >= delta)
             {
-                iii_old = iii_string;
-                UpdateProgress("Item " + iii_string.ToString(), Convert.ToDouble(iii_string), 100);
-                if (iii_string < 101)
+                percentShown = percentRounded;
+                UpdateProgress("Item " + percentRounded.ToString(), Convert.ToDouble(percentRounded), 100);
+                if (percentRounded < 101)
                 {
                     try
                     {
-                        taskbar.SetProgressValue(Convert.ToInt32(iii), 100);
+                        taskbar.SetProgressValue(Convert.ToInt32(percent), 100);
                     }
                     catch (Exception)
                     {
