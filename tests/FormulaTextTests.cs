@@ -15,7 +15,7 @@ namespace Daltatia.Tests
     using Properties = Quavevia.Proc.Properties;
 
     /// <summary>
-    /// The text jobs of the formula engine (003), with Formulas.json as the active document. The engine keeps
+    /// The text jobs of the formula engine (QuaveviaProc), with Formulas.json as the active document. The engine keeps
     /// its state in statics, so these run in the host's collection, one at a time.
     /// </summary>
     [Collection("Host UI")]

@@ -13,7 +13,7 @@ namespace Daltatia.Tests
     using Properties = Quavevia.Proc.Properties;
 
     /// <summary>
-    /// The geometry of the formula engine (003) on Shapes.json: a wall (2) with a void, a door in it (3), a box
+    /// The geometry of the formula engine (QuaveviaProc) on Shapes.json: a wall (2) with a void, a door in it (3), a box
     /// far away (4) and a bench along a half circle (5).
     /// </summary>
     [Collection("Host UI")]

@@ -9,7 +9,7 @@ namespace Daltatia.Tests
     using Properties = Quavevia.Proc.Properties;
 
     /// <summary>
-    /// The formula engine's (003) jobs on the model Shapes.json: hubs, smart filters and global parameters, type
+    /// The formula engine's (QuaveviaProc) jobs on the model Shapes.json: hubs, smart filters and global parameters, type
     /// names and the XML documentation the pickers show.
     /// </summary>
     [Collection("Host UI")]

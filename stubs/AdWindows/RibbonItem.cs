@@ -1,4 +1,4 @@
-// Stand-in for the host's own ribbon item (AdWindows), as 002 names it.
+// Stand-in for the host's own ribbon item (AdWindows), as DaltatiaCC names it.
 namespace Autodesk.Windows
 {
     public class RibbonItem

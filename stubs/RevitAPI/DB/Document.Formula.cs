@@ -1,4 +1,4 @@
-// Stand-in for the host's Document (RevitAPI): what the model file tells the formula engine (003) of an element:
+// Stand-in for the host's Document (RevitAPI): what the model file tells the formula engine (QuaveviaProc) of an element:
 // its type, the view it belongs to, the parameter a key schedule keys, and which parameters are read-only.
 using Newtonsoft.Json.Linq;
 

@@ -1,4 +1,4 @@
-// Stand-in for the host's Element (RevitAPI): the elements that go with an element, as the formula engine (003) asks.
+// Stand-in for the host's Element (RevitAPI): the elements that go with an element, as the formula engine (QuaveviaProc) asks.
 using System.Collections.Generic;
 using System.Linq;
 

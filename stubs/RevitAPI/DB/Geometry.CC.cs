@@ -1,4 +1,4 @@
-// Stand-in for the host's geometry members (RevitAPI) that 002 calls: a solid's volume, the detail
+// Stand-in for the host's geometry members (RevitAPI) that DaltatiaCC calls: a solid's volume, the detail
 // level geometry is read at.
 using System.Linq;
 

@@ -1,4 +1,4 @@
-// Stand-in for the host's geometry classes (RevitAPI) that the formula engine (003) names: basis vectors,
+// Stand-in for the host's geometry classes (RevitAPI) that the formula engine (QuaveviaProc) names: basis vectors,
 // rotations, outlines and boxes.
 using System;
 

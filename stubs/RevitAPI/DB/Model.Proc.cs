@@ -1,4 +1,4 @@
-// Stand-in for the host's model classes (RevitAPI) that the formula engine (003) names: only the members it calls.
+// Stand-in for the host's model classes (RevitAPI) that the formula engine (QuaveviaProc) names: only the members it calls.
 using System.Linq;
 
 namespace Autodesk.Revit.DB

@@ -1,4 +1,4 @@
-// Stand-in for the host's Parameter (RevitAPI): the members the formula engine (003) reads and writes.
+// Stand-in for the host's Parameter (RevitAPI): the members the formula engine (QuaveviaProc) reads and writes.
 using System.Globalization;
 
 namespace Autodesk.Revit.DB

@@ -1,4 +1,4 @@
-// Stand-in for the host's ribbon items (RevitAPIUI) that 002 keeps.
+// Stand-in for the host's ribbon items (RevitAPIUI) that DaltatiaCC keeps.
 namespace Autodesk.Revit.UI
 {
     public abstract class RibbonItem

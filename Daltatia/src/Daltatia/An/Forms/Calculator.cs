@@ -6,7 +6,7 @@ using Quavevia.Revit.DB;
 namespace Daltatia.An.Forms
 {
     /// <summary>
-    /// Evaluates a formula for an element with the formula engine (003's Calculate). As a list of
+    /// Evaluates a formula for an element with the formula engine (QuaveviaProc's Calculate). As a list of
     /// choices it starts empty.
     /// </summary>
     internal class Calculator : List<string>
